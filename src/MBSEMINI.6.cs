@@ -6,7 +6,6 @@ using System.Drawing.Printing;
 using System.IO.Ports;
 using System.Runtime.Serialization.Formatters.Binary;
 using System.Windows.Forms;
-using MiniMbs;
 using MBSEMINI.Properties;
 using OfficeOpenXml;
 using OfficeOpenXml.Table;

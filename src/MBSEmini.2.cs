@@ -1,10 +1,8 @@
-using Config_1052_33R;
+using static MBSEMINI.Config_1052_33R;
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using Translation;
-using Tools;
-using HelpForm;
+using static MBSEMINI.Translation;
 
 namespace MBSEMINI
 {

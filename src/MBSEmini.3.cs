@@ -7,9 +7,9 @@ using System.Xml.Serialization;
 using System.Resources;
 using System.Threading;
 
-using Config_1052_33R;
+using static MBSEMINI.Config_1052_33R;
 using MBSEMINI.Properties;
-using Translation;
+using static MBSEMINI.Translation;
 
 
 
@@ -509,9 +509,8 @@ namespace MBSEMINI
                 p712_numericUpDown.Value = matibus_data.konfig.p712_deaktywacja_przycisku;
                 
                 {
-                    // The source value is p711_oca_video, the same field as the block above. Bits
-                    // 0–2 map to the three check boxes.
-                    byte val = matibus_data.konfig.p711_oca_video;
+                    // Bits 0–2 of p714 map to the three check boxes.
+                    byte val = matibus_data.konfig.p714_sprzezenie_ei_oca_ocb;
                     switch (val)
                     {
 
@@ -628,7 +627,9 @@ namespace MBSEMINI
                 for (int i = 0; i < 512; i++)
                 {
                     UInt16 kod = matibus_data.ibutton_a[i].kod_logiczny;
-                    byte[] kl = matibus_data.ibutton_a[i].data;
+                    // The device keeps the key bytes in the opposite order from keysList.
+                    byte[] kl = (byte[])matibus_data.ibutton_a[i].data.Clone();
+                    Array.Reverse(kl);
                     if (kod != 65535)
                     
                     {
@@ -647,7 +648,9 @@ namespace MBSEMINI
                 for (int i = 0; i < 1024; i++)
                 {
                     UInt16 kod = matibus_data.ibutton_b[i].kod_logiczny;
-                    byte[] kl = matibus_data.ibutton_b[i].data;
+                    // The device keeps the key bytes in the opposite order from keysList.
+                    byte[] kl = (byte[])matibus_data.ibutton_b[i].data.Clone();
+                    Array.Reverse(kl);
                     if (kod != 65535)
 
                     {

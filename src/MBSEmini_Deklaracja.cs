@@ -5,7 +5,7 @@ using System.IO.Ports;
 using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
-using Translation;
+using static MBSEMINI.Translation;
 using OfficeOpenXml;
 
 namespace MBSEMINI
