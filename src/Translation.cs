@@ -473,8 +473,8 @@ namespace MBSEMINI
                     p104_2 = "Dla przekaźnika";
                     p104_3 = "Dla przekaźnika i zaczepu";
                 p107_p108 = "Tryby korzystania z kodów otwarcia";
-                p107 = "Indywidualne kody otwarcia IKO";
-                p108 = "Ogólne kody otwarcia OKO";
+                p107 = "Ogólne kody otwarcia OKO";
+                p108 = "Indywidualne kody otwarcia IKO";
                 
                 p201 = "Otwarcie zaczepu";
                 p202 = "Długość dzwonka";
@@ -694,8 +694,8 @@ namespace MBSEMINI
                     p104_2 = "For relay output";
                     p104_3 = "For electrical lock and relay output";
                 p107_p108 = "Modes of using open codes";
-                p107 = "Individual open codes IOC";
-                p108 = "Global open codes GOC";
+                p107 = "Global open codes GOC";
+                p108 = "Individual open codes IOC";
                 
                 p201 = "Electrical lock activation time";
                 p202 = "Time of calling signal";
