@@ -211,7 +211,9 @@ namespace MBSEMINI
             p701_p710_comboBox.Items.Insert(2, rm.p701_p710_on_with_wideo);
             p701_p710_comboBox.SelectedIndex = p701_p710_comboBox_SelectedIndex;
 
+            int comboBox_keyTypeSelectedIndex = comboBox_keyType.SelectedIndex;
             UpdateResourcesOfKeyTypeComboBox();
+            comboBox_keyType.SelectedIndex = comboBox_keyTypeSelectedIndex;
 
             //-------- P.711 --------
             p711_groupBox.Text = rm.p711;
