@@ -1,0 +1,87 @@
+using System;
+using System.Collections;
+using System.Linq;
+using System.Reflection;
+using Xunit;
+using static MBSEMINI.Config_1052_33R;
+
+namespace MBSEMINI.Tests
+{
+    public class ConfigurationTests
+    {
+        /// <summary>
+        /// Gives every field of the configuration, and every slot of every table, a value of its
+        /// own (the counter), so a field packed or extracted in the wrong place shows up.
+        /// </summary>
+        private static object Fill(object value, ref int counter)
+        {
+            if (value is byte) return (byte)(counter++ % 251);
+            if (value is ushort) return (ushort)(counter++ * 7 % 65521);
+            if (value is Array array)
+            {
+                for (int i = 0; i < array.Length; i++) array.SetValue(Fill(array.GetValue(i), ref counter), i);
+                return array;
+            }
+            foreach (FieldInfo f in value.GetType().GetFields())
+                f.SetValue(value, Fill(f.GetValue(value), ref counter));
+            return value;
+        }
+
+        private static void AssertSame(object expected, object actual, string path)
+        {
+            if (expected is Array e)
+            {
+                Array a = (Array)actual;
+                Assert.Equal(e.Length, a.Length);
+                for (int i = 0; i < e.Length; i++) AssertSame(e.GetValue(i), a.GetValue(i), path + "[" + i + "]");
+            }
+            else if (expected is byte || expected is ushort) Assert.True(expected.Equals(actual), path + ": " + expected + " != " + actual);
+            else foreach (FieldInfo f in expected.GetType().GetFields()) AssertSame(f.GetValue(expected), f.GetValue(actual), path + "." + f.Name);
+        }
+
+        private static DonwloadedConfiguration Filled()
+        {
+            DonwloadedConfiguration conf = new DonwloadedConfiguration();
+            conf.SetDefaultConfiguration();
+            int counter = 1;
+            conf.configuration = (MATIBUS_configuration)Fill(conf.configuration, ref counter);
+            conf.PackData();
+            return conf;
+        }
+
+        [Fact]
+        public void PackDataAndExtractDataGiveBackEveryField()
+        {
+            DonwloadedConfiguration sent = Filled();
+            DonwloadedConfiguration received = new DonwloadedConfiguration();
+            for (ushort n = 1; n <= 511; n++)
+            {
+                Assert.Equal(new byte[] { (byte)n, (byte)(n >> 8) }, sent.pages[n].data.Take(2).ToArray());
+                received.AddPage(sent.pages[n].data, n);
+            }
+            received.ExtractData();
+            AssertSame(sent.configuration, received.configuration, "configuration");
+        }
+
+        [Fact]
+        public void CompareConfigurationQueuesExactlyThePagesThatDiffer()
+        {
+            DonwloadedConfiguration device = Filled();
+            DonwloadedConfiguration read = new DonwloadedConfiguration();
+            read.StartWritingConfiguration();
+            for (ushort n = 1; n <= 511; n++) read.AddPage(device.pages[n].data, n);
+
+            DonwloadedConfiguration changed = Filled();
+            changed.configuration.konf_lu.p001_stop_time++;          // page 1
+            changed.configuration.ibutton_b[1023].data[5]++;       // near the end of the tables
+            changed.PackData();
+            read.CompareConfiguration(changed);
+            int last = Enumerable.Range(1, 511).Last(n => !device.pages[n].data.SequenceEqual(changed.pages[n].data));
+            Assert.Equal(new[] { 1, last }, read.toWrite.ToArray());
+            Assert.True(last > 400);
+
+            read.CompareConfiguration(device);
+            Assert.Empty(read.toWrite);
+        }
+    }
+}
