@@ -171,15 +171,15 @@ namespace MBSEMINI
         #region *** keys ***
 
         /// <summary>
-        /// Both radio buttons fire when the kind changes; only the one that became checked acts.
+        /// Both radio buttons fire when the key kind changes; only the one that became checked
+        /// refills the format list and chooses its first entry, which sets the format.
         /// </summary>
         private void DALLAS_radioButton_CheckedChanged(object sender, EventArgs e)
         {
-            if (!DALLAS_radioButton.Checked)
+            if (!((RadioButton)sender).Checked)
                 return;
             UpdateResourcesOfKeyTypeComboBox();
-            // Refilling leaves no entry chosen; choosing the first one sets the format. If the
-            // combo box kept index 0 no change event comes, so the format is set here.
+            // If the combo box kept index 0 no change event comes, so the format is set here.
             if (comboBox_keyType.SelectedIndex == 0)
                 comboBox_keyType_SelectedIndexChanged(comboBox_keyType, EventArgs.Empty);
             else
@@ -188,13 +188,7 @@ namespace MBSEMINI
 
         private void RFID_radioButton_CheckedChanged(object sender, EventArgs e)
         {
-            if (!RFID_radioButton.Checked)
-                return;
-            UpdateResourcesOfKeyTypeComboBox();
-            if (comboBox_keyType.SelectedIndex == 0)
-                comboBox_keyType_SelectedIndexChanged(comboBox_keyType, EventArgs.Empty);
-            else
-                comboBox_keyType.SelectedIndex = 0;
+            DALLAS_radioButton_CheckedChanged(sender, e);
         }
 
         /// <summary>
