@@ -45,8 +45,9 @@ namespace MBSEMINI
             // A group header row has "P" and the group number in the first two columns and "X" in
             // the digit columns. It repeats the column captions rm.actual_data and
             // rm.default_data, so the captions follow the chosen language.
+            // A header row gets a style of its own: Mono gives every new row the row template's style.
             dataGridView_sumUp.Rows.Add("P", Convert.ToString(0), "X", "X", rm.grupa_menu[0, rm.inUse], rm.actual_data, rm.default_data);
-            dataGridView_sumUp.Rows[k++].DefaultCellStyle.Font = bold;
+            dataGridView_sumUp.Rows[k++].DefaultCellStyle = new DataGridViewCellStyle { Font = bold };
             // Rows that show "-" in both value columns have no stored value to compare. In most
             // places no ShowDiffrences call follows them.
             dataGridView_sumUp.Rows.Add("", "", Convert.ToString(0), Convert.ToString(0), rm.podgrupy_menu_0[0, rm.inUse], "-", "-");
@@ -96,7 +97,7 @@ namespace MBSEMINI
 
             // Group 1 starts at caption index 1. No row is built for index 0 of podgrupy_menu_1.
             dataGridView_sumUp.Rows.Add("P", Convert.ToString(1), "X", "X", rm.grupa_menu[1, rm.inUse], rm.actual_data, rm.default_data);
-            dataGridView_sumUp.Rows[k++].DefaultCellStyle.Font = bold;
+            dataGridView_sumUp.Rows[k++].DefaultCellStyle = new DataGridViewCellStyle { Font = bold };
             // The password row shows a blank current value of eight spaces, and the default is the
             // eight p101_haslo elements joined with no separator. p101_haslo must have at least
             // eight elements, or indexing throws.
@@ -147,7 +148,7 @@ namespace MBSEMINI
 
             // Like group 1, group 2 starts at caption index 1 and ends at parameter 206.
             dataGridView_sumUp.Rows.Add("P", Convert.ToString(2), "X", "X", rm.grupa_menu[2, rm.inUse], rm.actual_data, rm.default_data);
-            dataGridView_sumUp.Rows[k++].DefaultCellStyle.Font = bold;
+            dataGridView_sumUp.Rows[k++].DefaultCellStyle = new DataGridViewCellStyle { Font = bold };
             dataGridView_sumUp.Rows.Add("", "", Convert.ToString(0), Convert.ToString(1), rm.podgrupy_menu_2[1, rm.inUse], Convert.ToString(dc.configuration.konfig.p201_czas_zaczepu), Convert.ToString(defaultConf.configuration.konfig.p201_czas_zaczepu));
             dataGridView_sumUp.Rows[k++].DefaultCellStyle.Font = regular;
             ShowDiffrences();
@@ -170,7 +171,7 @@ namespace MBSEMINI
             // The group numbers jump from 2 to 7. grupa_menu is indexed by group number, so it
             // needs entries up to index 9 even though groups 3 to 6 are never shown.
             dataGridView_sumUp.Rows.Add("P", Convert.ToString(7), "X", "X", rm.grupa_menu[7, rm.inUse], rm.actual_data, rm.default_data);
-            dataGridView_sumUp.Rows[k++].DefaultCellStyle.Font = bold;
+            dataGridView_sumUp.Rows[k++].DefaultCellStyle = new DataGridViewCellStyle { Font = bold };
             // Row 0 of group 7 is a caption-only entry. The values start at p701.
             dataGridView_sumUp.Rows.Add("", "", Convert.ToString(0), Convert.ToString(0), rm.podgrupy_menu_7[0, rm.inUse], "-", "-");
             dataGridView_sumUp.Rows[k++].DefaultCellStyle.Font = regular;
@@ -223,7 +224,7 @@ namespace MBSEMINI
             // Group 8 mixes one value read from the form, two caption-only rows and two stored
             // parameters.
             dataGridView_sumUp.Rows.Add("P", Convert.ToString(8), "X", "X", rm.grupa_menu[8, rm.inUse], rm.actual_data, rm.default_data);
-            dataGridView_sumUp.Rows[k++].DefaultCellStyle.Font = bold;
+            dataGridView_sumUp.Rows[k++].DefaultCellStyle = new DataGridViewCellStyle { Font = bold };
 
             // The device address comes from the on-screen label, not from the configuration
             // object. An empty label shows "-", and the default column is always "-" because there
@@ -252,7 +253,7 @@ namespace MBSEMINI
 
             // Group 9 ends with two caption-only rows, 908 and 909, that have no values.
             dataGridView_sumUp.Rows.Add("P", Convert.ToString(9), "X", "X", rm.grupa_menu[9, rm.inUse], rm.actual_data, rm.default_data);
-            dataGridView_sumUp.Rows[k++].DefaultCellStyle.Font = bold;
+            dataGridView_sumUp.Rows[k++].DefaultCellStyle = new DataGridViewCellStyle { Font = bold };
             dataGridView_sumUp.Rows.Add("", "", Convert.ToString(0), Convert.ToString(1), rm.podgrupy_menu_9[1, rm.inUse], Convert.ToString(dc.configuration.konfig.p901_pomijaj_test_lu), Convert.ToString(defaultConf.configuration.konfig.p901_pomijaj_test_lu));
             dataGridView_sumUp.Rows[k++].DefaultCellStyle.Font = regular;
             ShowDiffrences();

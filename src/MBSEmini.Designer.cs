@@ -527,7 +527,7 @@ namespace MBSEMINI
                 MaskedTextBoxError(maskedTextBox_oko_open_code, false, false);
                 return;
             }
-            OperationResultInfo(label_digi_info, rm.oko_overflow_error, System.Drawing.Color.Red);
+            OperationResultInfo(label_digi_info, rm.digi_overflow_error, System.Drawing.Color.Red);
             MaskedTextBoxError(maskedTextBox_oko_open_code, true, true);
             return;
         }
