@@ -93,8 +93,11 @@ namespace MBSEMINI.Tests
             return typeof(MBSEmini).GetMethod(method, Any).Invoke(Form, args);
         }
 
+        /// <summary>Clicks a button as a user does: its tab pages are chosen first (a hidden button does not click).</summary>
         public void Click(string button)
         {
+            for (Control c = C<Control>(button); c != null; c = c.Parent)
+                if (c is TabPage page) ((TabControl)page.Parent).SelectedTab = page;
             C<Button>(button).PerformClick();
             Ui.Pump(50);
         }
@@ -108,7 +111,8 @@ namespace MBSEMINI.Tests
                 if (type.Name != "MessageBoxForm") return false;
                 Messages.Add((string)type.GetField("msgbox_text", Any).GetValue(form));
                 foreach (Button b in (Button[])type.GetField("buttons", Any).GetValue(form))
-                    if (b != null && b.DialogResult == result) { b.PerformClick(); return true; }
+                    // Mono's Yes button has no DialogResult: it is found by its text.
+                    if (b != null && (b.DialogResult == result || b.Text == result.ToString())) { b.PerformClick(); return true; }
                 throw new InvalidOperationException("no " + result + " button");
             });
         }
