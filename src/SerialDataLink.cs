@@ -108,8 +108,8 @@ namespace MBSEMINI
         {
             try
             {
-                thread.Start();
                 run = true;
+                thread.Start();
             }
             catch (Exception)
             {
