@@ -154,11 +154,25 @@ namespace MBSEMINI.Tests
 
         public bool Answered { get { return answers.Count == 0; } }
 
+        /// <summary>
+        /// Answers the next window that a test waits for; a modal window nobody waits for is noted
+        /// in Messages and closed, so it fails the test instead of hanging the run.
+        /// </summary>
         private void Answer(object sender, EventArgs e)
         {
-            if (answers.Count == 0) return;
             foreach (Form open in ToList(Application.OpenForms))
-                if (open != Form && open.Visible && answers.Peek()(open)) { answers.Dequeue(); return; }
+            {
+                if (open == Form || !open.Visible) continue;
+                if (answers.Count > 0)
+                {
+                    if (answers.Peek()(open)) { answers.Dequeue(); return; }
+                }
+                else if (open.Modal)
+                {
+                    Messages.Add("unexpected " + (open.GetType().Name == "MessageBoxForm" ? Field<string>(open, "msgbox_text") : open.Text));
+                    open.Close();
+                }
+            }
         }
 
         private static List<Form> ToList(FormCollection forms)
