@@ -27,18 +27,6 @@ namespace MBSEMINI.Tests
             return value;
         }
 
-        private static void AssertSame(object expected, object actual, string path)
-        {
-            if (expected is Array e)
-            {
-                Array a = (Array)actual;
-                Assert.Equal(e.Length, a.Length);
-                for (int i = 0; i < e.Length; i++) AssertSame(e.GetValue(i), a.GetValue(i), path + "[" + i + "]");
-            }
-            else if (expected is byte || expected is ushort) Assert.True(expected.Equals(actual), path + ": " + expected + " != " + actual);
-            else foreach (FieldInfo f in expected.GetType().GetFields()) AssertSame(f.GetValue(expected), f.GetValue(actual), path + "." + f.Name);
-        }
-
         private static DonwloadedConfiguration Filled()
         {
             DonwloadedConfiguration conf = new DonwloadedConfiguration();
@@ -60,7 +48,7 @@ namespace MBSEMINI.Tests
                 received.AddPage(sent.pages[n].data, n);
             }
             received.ExtractData();
-            AssertSame(sent.configuration, received.configuration, "configuration");
+            Assert.Empty(ParameterTests.Diff(sent.configuration, received.configuration));
         }
 
         [Fact]

@@ -113,21 +113,9 @@ namespace MBSEMINI.Tests
         /// <summary>The form's configuration as a write packs it.</summary>
         private static DonwloadedConfiguration Form(App app)
         {
-            DonwloadedConfiguration c = new DonwloadedConfiguration();
-            c.SetDefaultConfiguration();
-            object[] args = { c.configuration };
-            app.Call("GetConfiguration", args);
-            c.configuration = (MATIBUS_configuration)args[0];
+            DonwloadedConfiguration c = new DonwloadedConfiguration { configuration = ParameterTests.Get(app) };
             c.PackData();
             return c;
-        }
-
-        private static void Same(object expected, object actual, string path)
-        {
-            if (expected is Array e)
-                for (int i = 0; i < e.Length; i++) Same(e.GetValue(i), ((Array)actual).GetValue(i), path + "[" + i + "]");
-            else if (expected is byte || expected is ushort) Assert.True(expected.Equals(actual), path + ": " + expected + " != " + actual);
-            else foreach (FieldInfo f in expected.GetType().GetFields()) Same(f.GetValue(expected), f.GetValue(actual), path + "." + f.Name);
         }
 
         private static void Connect(App app, bool auto, bool ping = true)
@@ -204,7 +192,7 @@ namespace MBSEMINI.Tests
                     Assert.Equal(1, app.C<DataGridView>("keys_dataGrid").Rows.Count);
                     Assert.Equal(2, app.C<DataGridView>("oko_dataGridView").Rows.Count);
                     Assert.Equal(1, app.C<DataGridView>("digi_dataGridView").Rows.Count);
-                    Same(panel.Conf.configuration, Form(app).configuration, "configuration");
+                    Assert.Empty(ParameterTests.Diff(panel.Conf.configuration, Form(app).configuration));
                 }
             });
         }
@@ -244,7 +232,7 @@ namespace MBSEMINI.Tests
                     Assert.Equal(60, app.C<NumericUpDown>("p001_numericUpDown").Value);
                     Read(app);
                     Assert.Equal(90, app.C<NumericUpDown>("p001_numericUpDown").Value);
-                    Same(written.configuration, Form(app).configuration, "configuration");
+                    Assert.Empty(ParameterTests.Diff(written.configuration, Form(app).configuration));
                 }
             });
         }
