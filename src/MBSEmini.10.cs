@@ -33,10 +33,12 @@ namespace MBSEMINI
         /// </summary>
         private void printOnePage(PrintPageEventArgs e, int from, int to, int x, int y, int rowHeight, int colWidth)
         {
+            float unit = TextUnit(e.Graphics, pdoc);
             using (StringFormat centered = new StringFormat())
             using (StringFormat leftAligned = new StringFormat())
-            using (Font regular = new Font("Times New Roman", 10, FontStyle.Regular, GraphicsUnit.Point))
-            using (Font bold = new Font("Times New Roman", 10, FontStyle.Bold, GraphicsUnit.Point))
+            // The longest lines (4, 5 and 9) fit a card of the two-column layout in 8 points.
+            using (Font regular = new Font("Times New Roman", 8, FontStyle.Regular, GraphicsUnit.Point))
+            using (Font bold = new Font("Times New Roman", 8, FontStyle.Bold, GraphicsUnit.Point))
             {
                 centered.Alignment = StringAlignment.Center;
                 centered.LineAlignment = StringAlignment.Center;
@@ -49,21 +51,19 @@ namespace MBSEMINI
 
                 for (int r = from; r <= to && r < dataGridView_sumUp.Rows.Count; r++)
                 {
-                    if (r < 0)
-                        continue;
                     DataGridViewRow row = dataGridView_sumUp.Rows[r];
                     Font rowFont = regular;
                     if (row.DefaultCellStyle.Font != null && row.DefaultCellStyle.Font.Bold)
                         rowFont = bold;
 
                     float top = y + (r - from) * rowHeight;
-                    for (int c = 0; c < sumUpColumnStart.Length && c < row.Cells.Count; c++)
+                    for (int c = 0; c < sumUpColumnStart.Length; c++)
                     {
                         // Two units of padding keep the text off the ruled lines; DrawString clips
                         // the text to this rectangle.
                         RectangleF cell = new RectangleF(x + sumUpColumnStart[c] * colWidth + 2, top,
                                                          sumUpColumnWidth[c] * colWidth - 4, rowHeight);
-                        e.Graphics.DrawString(CellText(row.Cells[c]), rowFont, Brushes.Black, cell,
+                        e.Graphics.DrawString(Convert.ToString(row.Cells[c].Value), rowFont, Brushes.Black, Scaled(cell, unit),
                                               c == 4 ? leftAligned : centered);
                     }
                 }
@@ -71,13 +71,21 @@ namespace MBSEMINI
         }
 
         /// <summary>
-        /// The text of a grid cell; an empty cell gives "".
+        /// Prepares g for text and gives the size of a display unit (1/100 inch, the page unit of
+        /// print pages) in the unit text is drawn in. Mono places printed text in points whatever
+        /// the page unit, so a printout draws in points; a preview stays in display units.
         /// </summary>
-        private static string CellText(DataGridViewCell cell)
+        private static float TextUnit(Graphics g, PrintDocument document)
         {
-            if (cell == null || cell.Value == null)
-                return "";
-            return cell.Value.ToString();
+            if (document.PrintController.IsPreview)
+                return 1F;
+            g.PageUnit = GraphicsUnit.Point;
+            return 0.72F;
+        }
+
+        private static RectangleF Scaled(RectangleF r, float unit)
+        {
+            return new RectangleF(r.X * unit, r.Y * unit, r.Width * unit, r.Height * unit);
         }
 
         #endregion
@@ -112,13 +120,17 @@ namespace MBSEMINI
         /// </summary>
         private void Button_refresh_cards_Click(object sender, EventArgs e)
         {
-            pdoc = new PrintDocument();
-            pdoc.BeginPrint += new PrintEventHandler(this.cards_BeginPrint);
-            pdoc.PrintPage += new PrintPageEventHandler(this.cards_PrintPage);
-            pdoc.EndPrint += new PrintEventHandler(this.cards_EndPrint);
-            data = CardsQueue();
+            pdoc = CardsDocument();
             printPreviewControl_card.Document = pdoc;
             printPreviewControl_card.InvalidatePreview();
+        }
+
+        private PrintDocument CardsDocument()
+        {
+            PrintDocument document = new PrintDocument();
+            document.BeginPrint += new PrintEventHandler(this.cards_BeginPrint);
+            document.PrintPage += new PrintPageEventHandler(this.cards_PrintPage);
+            return document;
         }
 
         /// <summary>
@@ -130,17 +142,19 @@ namespace MBSEMINI
         }
 
         /// <summary>
-        /// Prints the tenant cards through printDialog_card, starting from the first card.
+        /// Prints the tenant cards through printDialog_card, starting from the first card. The
+        /// document the preview holds is bound to the preview (Mono prints it into the preview
+        /// again), so the printout gets a document of its own.
         /// </summary>
         private void Button_printIKO_Click(object sender, EventArgs e)
         {
-            Button_refresh_cards_Click(sender, e);
-            printDialog_card.Document = pdoc;
+            PrintDocument cards = CardsDocument();
+            printDialog_card.Document = cards;
             if (printDialog_card.ShowDialog() == DialogResult.OK)
             {
                 try
                 {
-                    pdoc.Print();
+                    cards.Print();
                 }
                 catch (Exception)
                 {
@@ -156,10 +170,7 @@ namespace MBSEMINI
         {
             Queue<DataGridViewRow> rows = new Queue<DataGridViewRow>();
             foreach (DataGridViewRow row in locators_dataGridView.Rows)
-            {
-                if (!row.IsNewRow)
-                    rows.Enqueue(row);
-            }
+                rows.Enqueue(row);
             return rows;
         }
 
@@ -170,16 +181,6 @@ namespace MBSEMINI
         private void cards_BeginPrint(object sender, PrintEventArgs e)
         {
             data = CardsQueue();
-            print_more = true;
-        }
-
-        /// <summary>
-        /// The summary printout expects print_more to be set when it starts, as the constructor
-        /// leaves it.
-        /// </summary>
-        private void cards_EndPrint(object sender, PrintEventArgs e)
-        {
-            print_more = true;
         }
 
         /// <summary>
@@ -188,12 +189,10 @@ namespace MBSEMINI
         /// </summary>
         private void cards_PrintPage(object sender, PrintPageEventArgs e)
         {
-            if (data == null)
-                data = CardsQueue();
-
-            Rectangle area = e.MarginBounds;
-            float cardWidth = (float)area.Width / CARDS_COLUMNS;
-            float cardHeight = (float)area.Height / CARDS_ROWS;
+            float unit = TextUnit(e.Graphics, (PrintDocument)sender);
+            RectangleF area = Scaled(e.MarginBounds, unit);
+            float cardWidth = area.Width / CARDS_COLUMNS;
+            float cardHeight = area.Height / CARDS_ROWS;
 
             for (int r = 0; r < CARDS_ROWS && data.Count > 0; r++)
             {
@@ -201,7 +200,7 @@ namespace MBSEMINI
                 {
                     RectangleF card = new RectangleF(area.Left + c * cardWidth, area.Top + r * cardHeight, cardWidth, cardHeight);
                     // A small gap between neighbouring cards leaves room for cutting them apart.
-                    card.Inflate(-4F, -4F);
+                    card.Inflate(-4F * unit, -4F * unit);
                     DrawCard(e.Graphics, card, data.Dequeue());
                 }
             }
@@ -221,25 +220,16 @@ namespace MBSEMINI
             RectangleF inner = RectangleF.Inflate(card, -card.Width * 0.04F, -card.Height * 0.04F);
             float lineStep = inner.Height / CARD_LINE_SLOTS;
 
-            string local = CellText(row.Cells[1]);
-            string mainLocal = CellText(row.Cells[2]);
-            string openCode = CellText(row.Cells[3]);
+            string local = Convert.ToString(row.Cells[1].Value);
+            string mainLocal = Convert.ToString(row.Cells[2].Value);
+            string openCode = Convert.ToString(row.Cells[3].Value);
 
             string key7 = IKO_leaflets_sinthesi_checkBox.Checked ? CARD_KEY_NAME : CARD_KEY_SYMBOL;
             string key9 = IKO_leaflets_sinthesi_checkBox.Checked ? CARD_OK_NAME : CARD_OK_SYMBOL;
 
-            // The font is sized to the line step, so the card reads the same on any paper size.
-            float size = 10F;
-            using (Font probe = new Font("Times New Roman", size, FontStyle.Regular, GraphicsUnit.Point))
-            {
-                float height = probe.GetHeight(g);
-                if (height > 0)
-                    size = size * lineStep * 0.85F / height;
-            }
-            size = Math.Max(5F, Math.Min(14F, size));
-
-            using (Font regular = new Font("Times New Roman", size, FontStyle.Regular, GraphicsUnit.Point))
-            using (Font bold = new Font("Times New Roman", size, FontStyle.Bold, GraphicsUnit.Point))
+            // The longest lines (4, 5 and 9) fit a card of the two-column layout in 8 points.
+            using (Font regular = new Font("Times New Roman", 8, FontStyle.Regular, GraphicsUnit.Point))
+            using (Font bold = new Font("Times New Roman", 8, FontStyle.Bold, GraphicsUnit.Point))
             {
                 CardLine(g, inner, lineStep, 0, rm.card_line_1, local, regular, bold);
                 CardLine(g, inner, lineStep, 1, rm.card_line_2, local, regular, bold);
@@ -314,14 +304,10 @@ namespace MBSEMINI
         /// </summary>
         private void ExportTableToExcel(DataGridView grid, string tabName)
         {
-            // Excel forbids these characters in a worksheet name and allows at most 31 characters.
-            string sheetName = (tabName ?? "").Trim();
+            // Excel forbids these characters in a worksheet name.
+            string sheetName = tabName.Trim();
             foreach (char forbidden in new char[] { ':', '\\', '/', '?', '*', '[', ']' })
                 sheetName = sheetName.Replace(forbidden, '-');
-            if (sheetName.Length > 31)
-                sheetName = sheetName.Substring(0, 31);
-            if (sheetName == "")
-                sheetName = grid.Name;
 
             string fileName;
             using (SaveFileDialog dialog = new SaveFileDialog())
@@ -336,8 +322,6 @@ namespace MBSEMINI
             }
 
             int columns = grid.Columns.Count;
-            if (columns == 0)
-                return;
 
             try
             {
@@ -345,31 +329,22 @@ namespace MBSEMINI
                 {
                     ExcelWorksheet sheet = package.Workbook.Worksheets.Add(sheetName);
 
-                    // A table needs a distinct, non-empty name for every column.
-                    List<string> headers = new List<string>();
+                    // A table needs a name for every column; the number columns have no header text.
                     for (int c = 0; c < columns; c++)
                     {
                         string header = grid.Columns[c].HeaderText;
-                        if (string.IsNullOrEmpty(header))
+                        if (header == "")
                             header = grid.Columns[c].Name;
-                        if (string.IsNullOrEmpty(header))
-                            header = "Column" + (c + 1);
-                        string unique = header;
-                        for (int n = 2; headers.Contains(unique); n++)
-                            unique = header + " " + n;
-                        headers.Add(unique);
-                        sheet.Cells[1, c + 1].Value = unique;
+                        sheet.Cells[1, c + 1].Value = header;
                     }
 
                     int r = 1;
                     foreach (DataGridViewRow row in grid.Rows)
                     {
-                        if (row.IsNewRow)
-                            continue;
                         r++;
                         for (int c = 0; c < columns; c++)
                         {
-                            string text = CellText(row.Cells[c]);
+                            string text = Convert.ToString(row.Cells[c].Value);
                             if (text != "")
                                 sheet.Cells[r, c + 1].Value = text;
                         }

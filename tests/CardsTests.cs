@@ -1,6 +1,7 @@
 using System.Drawing;
 using System.Drawing.Printing;
 using System.Linq;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using Xunit;
 
@@ -79,23 +80,27 @@ namespace MBSEMINI.Tests
         }
 
         [Fact]
-        public void PrintingGivesOneCardPerLocatorEightToAPage()
+        public void PrintingGivesOneCardPerLocatorEightToAPageWithItsCodesAndTheInstallerLines()
         {
             Ui.Run(() =>
             {
                 using (App app = new App())
                 {
-                    for (int i = 1; i <= 9; i++) FileTests.Locator(app, 1, i, 10 + i, 0, "1234");
-                    Assert.Equal(9, app.C<DataGridView>("locators_dataGridView").Rows.Count);
-                    PreviewPrintController preview = SummaryTests.AnswerPrint(app);
-                    app.Click("Button_printIKO");
-                    Assert.True(app.Answered);
-                    Bitmap[] pages = preview.GetPreviewPageInfo().Select(p => (Bitmap)p.Image).ToArray();
-                    PrintDocument doc = app.C<PrintDocument>("pdoc");
+                    Translation.polish pl = new Translation.polish();
+                    for (int i = 1; i <= 9; i++) FileTests.Locator(app, 1, i, 10 + i, i == 1 ? 101 : 0, (1000 + i).ToString());
+                    app.C<TextBox>("IKO_leaflets_line1_textBox").Text = "Instalator Jan";
+                    app.C<TextBox>("IKO_leaflets_line2_textBox").Text = "Telefon 555";
+                    // The preview renders the cards first, as when the user opens the tab.
+                    app.C<TabControl>("tabControl1").SelectedTab = app.C<TabPage>("Page_7");
+                    Ui.Pump(200);
+                    string[] pages = SummaryTests.Printed(app, "Button_printIKO");
                     Assert.Equal(2, pages.Length);
-                    Assert.All(Enumerable.Range(0, 8), n => Assert.True(Count(Ink(pages[0], doc, n, 0)) > 0));
-                    Assert.True(Count(Ink(pages[1], doc, 0, 0)) > 0);
-                    Assert.Equal(0, Count(Ink(pages[1], doc, 1, -1)));
+                    string all = string.Join("\n", pages);
+                    Assert.Equal(new[] { 8, 1 }, pages.Select(p => Regex.Matches(p, Regex.Escape(pl.card_line_3 + ":")).Count));
+                    for (int i = 1; i <= 9; i++)
+                        Assert.Matches(Regex.Escape(pl.card_line_3 + ":") + @"\s+" + (1000 + i), all);
+                    Assert.Matches(Regex.Escape(pl.card_line_4 + ":") + @"\s+101\b", all);
+                    Assert.Equal(new[] { 9, 9 }, new[] { "Instalator Jan", "Telefon 555" }.Select(t => Regex.Matches(all, t).Count));
                 }
             });
         }

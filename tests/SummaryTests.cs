@@ -1,8 +1,11 @@
+using System;
+using System.Diagnostics;
 using System.Drawing;
 using System.Drawing.Imaging;
-using System.Drawing.Printing;
+using System.IO;
 using System.Linq;
 using System.Runtime.InteropServices;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using Xunit;
 
@@ -10,17 +13,31 @@ namespace MBSEMINI.Tests
 {
     public class SummaryTests
     {
-        /// <summary>The next print dialog is answered OK, printing through a preview instead of a printer.</summary>
-        internal static PreviewPrintController AnswerPrint(App app)
+        /// <summary>
+        /// Answers the next print dialog with OK, clicks the button and gives the text of each page
+        /// that the printer (the CUPS PDF queue, which writes to ~/PDF) got.
+        /// </summary>
+        internal static string[] Printed(App app, string button)
         {
-            PreviewPrintController preview = new PreviewPrintController();
-            app.AnswerWindow("DialogForm", form =>
+            string folder = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), "PDF");
+            Directory.CreateDirectory(folder);
+            string[] before = Directory.GetFiles(folder, "*.pdf");
+            app.AnswerWindow("DialogForm", form => App.Field<Button>(App.Field<PrintDialog>(form, "owner"), "accept_button").PerformClick());
+            app.Click(button);
+            Assert.True(app.Answered);
+            string text = null;
+            Assert.True(Ui.Until(() =>
             {
-                PrintDialog dialog = App.Field<PrintDialog>(form, "owner");
-                dialog.Document.PrintController = preview;
-                App.Field<Button>(dialog, "accept_button").PerformClick();
-            });
-            return preview;
+                string pdf = Directory.GetFiles(folder, "*.pdf").Except(before).FirstOrDefault();
+                if (pdf == null) return false;
+                Process p = Process.Start(new ProcessStartInfo("pdftotext", "-layout \"" + pdf + "\" -")
+                { UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true });
+                text = p.StandardOutput.ReadToEnd();
+                p.WaitForExit();
+                return p.ExitCode == 0;
+            }, 30000), "nothing printed");
+            // The PDF's ligatures (fi, fl) come back as the two letters.
+            return text.Replace("\uFB01", "fi").Replace("\uFB02", "fl").TrimEnd('\f').Split('\f');
         }
 
         internal static int[] Pixels(Bitmap b)
@@ -35,25 +52,6 @@ namespace MBSEMINI.Tests
         internal static bool Dark(int argb)
         {
             return ((argb >> 16) & 255) + ((argb >> 8) & 255) + (argb & 255) < 384;
-        }
-
-        /// <summary>The ruled bands of a printed table, and how many of them hold text.</summary>
-        private static int[] Bands(Bitmap b)
-        {
-            int[] p = Pixels(b);
-            int w = b.Width, h = b.Height;
-            int[] rules = Enumerable.Range(0, h).Where(y => Enumerable.Range(0, w).Count(x => Dark(p[y * w + x])) > w / 2).ToArray();
-            int[] cols = Enumerable.Range(0, w).Where(x => rules.Length > 1 &&
-                Enumerable.Range(rules[0], rules.Last() - rules[0]).Count(y => Dark(p[y * w + x])) > (rules.Last() - rules[0]) * 9 / 10).ToArray();
-            int bands = 0, written = 0;
-            for (int i = 1; i < rules.Length; i++)
-            {
-                if (rules[i] - rules[i - 1] < 3) continue;
-                bands++;
-                if (Enumerable.Range(rules[i - 1] + 1, rules[i] - rules[i - 1] - 1)
-                    .Any(y => Enumerable.Range(0, w).Any(x => !cols.Contains(x) && Dark(p[y * w + x])))) written++;
-            }
-            return new[] { bands, written };
         }
 
         [Fact]
@@ -82,19 +80,24 @@ namespace MBSEMINI.Tests
         }
 
         [Fact]
-        public void PrintingTheSummaryGivesTwoPagesWithEveryRow()
+        public void PrintingTheSummaryGivesTwoPagesWithEveryRowReadable()
         {
             Ui.Run(() =>
             {
                 using (App app = new App())
                 {
-                    PreviewPrintController preview = AnswerPrint(app);
-                    app.Click("button2");
-                    Assert.True(app.Answered);
-                    Bitmap[] pages = preview.GetPreviewPageInfo().Select(p => (Bitmap)p.Image).ToArray();
+                    app.C<NumericUpDown>("p201_numericUpDown").Value = 9;
+                    string[] pages = Printed(app, "button2");
                     Assert.Equal(2, pages.Length);
-                    Assert.Equal(new[] { 40, 40 }, Bands(pages[0]));
-                    Assert.Equal(new[] { 29, 29 }, Bands(pages[1]));
+                    DataGridView sumUp = app.C<DataGridView>("dataGridView_sumUp");
+                    Assert.Equal(69, sumUp.Rows.Count);
+                    foreach (DataGridViewRow row in sumUp.Rows)
+                    {
+                        // Each row's cells stand on one line of its page, in column order.
+                        string cells = string.Join(@"\s+", row.Cells.Cast<DataGridViewCell>().Select(c => Convert.ToString(c.Value).Trim())
+                            .Where(t => t != "").Select(Regex.Escape));
+                        Assert.Matches(new Regex("(?m)^\\s*" + cells + "\\s*$"), pages[row.Index < 40 ? 0 : 1]);
+                    }
                 }
             });
         }
