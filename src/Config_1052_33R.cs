@@ -118,7 +118,7 @@ namespace MBSEMINI
         }
 
         /// <summary>
-        /// The whole configuration. Empty table slots hold 65535 (dig_adr: 64 and above).
+        /// The whole configuration. Empty table slots hold 65535 (dig_adr: above 64).
         /// </summary>
         public struct MATIBUS_configuration
         {

@@ -713,9 +713,9 @@ namespace MBSEMINI
                     
                     byte ci = matibus_data.dig_dat[i].citofono_address;
                     
-                    // A slot is shown only when its address is below 64. The column shows the pion
-                    // number plus one, then "." and the citofono address.
-                    if (adr < 64)
+                    // A slot is shown when its address is 64 or below (0xFF marks an empty slot). The
+                    // column shows the pion number plus one, then "." and the citofono address.
+                    if (adr <= 64)
                     {
                         int index = digi_dataGridView.Rows.Count + 1;
                         digi_dataGridView.Rows.Add(index, pd + 1 + "." + ci, adr, kla);

@@ -56,6 +56,7 @@ namespace MBSEMINI
             this.OKO_radioButton_one.TabStop = true;
             this.OKO_radioButton_one.Text = "Wybrana klawiatura";
             this.OKO_radioButton_one.UseVisualStyleBackColor = true;
+            this.OKO_radioButton_one.CheckedChanged += new EventHandler(this.OKO_radioButton_CheckedChanged);
             this.OKO_radioButton_all.AutoSize = true;
             this.OKO_radioButton_all.FlatStyle = FlatStyle.Flat;
             this.OKO_radioButton_all.Font = new Font("Trebuchet MS", 12F, FontStyle.Bold, GraphicsUnit.Point, (byte)238);
@@ -66,6 +67,7 @@ namespace MBSEMINI
             this.OKO_radioButton_all.TabStop = true;
             this.OKO_radioButton_all.Text = "Wszystkie klawiatury";
             this.OKO_radioButton_all.UseVisualStyleBackColor = true;
+            this.OKO_radioButton_all.CheckedChanged += new EventHandler(this.OKO_radioButton_CheckedChanged);
             this.panel_label.AutoSize = true;
             this.panel_label.Font = new Font("Trebuchet MS", 12F, FontStyle.Bold, GraphicsUnit.Point, (byte)238);
             this.panel_label.Location = new Point(12, 72);

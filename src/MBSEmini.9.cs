@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Threading;
 using System.Windows.Forms;
 
 namespace MBSEMINI
@@ -18,19 +17,13 @@ namespace MBSEMINI
         private void onClosing(object sender, FormClosingEventArgs e)
         {
             // Comunicate checks the flag once per pass (about every millisecond) and returns.
-            Volatile.Write(ref _continue, false);
+            _continue = false;
             // Comunicate only posts to the UI thread and never waits for it, so joining here
             // cannot deadlock.
-            if (comunicationThread != null && comunicationThread.IsAlive)
-            {
-                comunicationThread.Join();
-            }
+            comunicationThread.Join();
             // Read after the join: Comunicate can replace the link (DisconnectAfterTimeout).
-            if (MatibusSerialDataLink != null)
-            {
-                MatibusSerialDataLink.Disconnect();
-                MatibusSerialDataLink.StopDataLink();
-            }
+            MatibusSerialDataLink.Disconnect();
+            MatibusSerialDataLink.StopDataLink();
         }
 
         #endregion
@@ -98,7 +91,7 @@ namespace MBSEMINI
                         }
                     }
                 }
-                catch (Exception ex) when (ex is IOException || ex is UnauthorizedAccessException)
+                catch (Exception ex)
                 {
                     // The system's own message names the cause (no space, no access, ...).
                     MessageBox.Show(ex.Message);
@@ -128,7 +121,7 @@ namespace MBSEMINI
                 {
                     content = File.ReadAllBytes(dialog.FileName);
                 }
-                catch (Exception ex) when (ex is IOException || ex is UnauthorizedAccessException || ex is System.Security.SecurityException)
+                catch (Exception)
                 {
                     MessageBox.Show(rm.error_file_corrupted);
                     return;
@@ -164,6 +157,23 @@ namespace MBSEMINI
         private void Button_help_Click(object sender, EventArgs e)
         {
             MessageBox.Show(rm.help_info);
+        }
+
+        #endregion
+
+        #region *** general codes ***
+
+        /// <summary>
+        /// "All panels" is panel number 255 (see button_oko_add_Click), for which neither the
+        /// panel number nor main/additional can be chosen; "one panel" starts again from the
+        /// first panel number.
+        /// </summary>
+        private void OKO_radioButton_CheckedChanged(object sender, EventArgs e)
+        {
+            bool all = OKO_radioButton_all.Checked;
+            numericUpDown_oko_panel.Value = all ? 255 : numericUpDown_oko_panel.Minimum;
+            numericUpDown_oko_panel.Enabled = !all;
+            comboBox_oko_main_additional.Enabled = !all;
         }
 
         #endregion
@@ -246,27 +256,16 @@ namespace MBSEMINI
         /// </summary>
         private void Locators_sort()
         {
-            int Part(object address, int index)
-            {
-                string[] parts = Convert.ToString(address).Split('.');
-                int value;
-                if (parts.Length == 2 && int.TryParse(parts[index], out value))
-                    return value;
-                return int.MaxValue;
-            }
-
             List<object[]> rows = new List<object[]>();
             foreach (DataGridViewRow row in locators_dataGridView.Rows)
             {
-                if (row.IsNewRow)
-                    continue;
                 object[] values = new object[row.Cells.Count];
                 for (int c = 0; c < values.Length; c++)
                     values[c] = row.Cells[c].Value;
                 rows.Add(values);
             }
 
-            List<object[]> sorted = rows.OrderBy(v => Part(v[0], 0)).ThenBy(v => Part(v[0], 1)).ToList();
+            List<object[]> sorted = rows.OrderBy(v => AddressPart(v[0], 0)).ThenBy(v => AddressPart(v[0], 1)).ToList();
 
             for (int r = 0; r < sorted.Count; r++)
             {
@@ -274,6 +273,19 @@ namespace MBSEMINI
                 for (int c = 0; c < sorted[r].Length; c++)
                     row.Cells[c].Value = sorted[r][c];
             }
+        }
+
+        /// <summary>
+        /// Part index (0: riser, 1: physical number) of a "riser.number" address as a number;
+        /// other text gives int.MaxValue.
+        /// </summary>
+        private static int AddressPart(object address, int index)
+        {
+            string[] parts = Convert.ToString(address).Split('.');
+            int value;
+            if (parts.Length == 2 && int.TryParse(parts[index], out value))
+                return value;
+            return int.MaxValue;
         }
 
         #endregion

@@ -38,7 +38,7 @@ namespace MBSEMINI
             System.UInt16 local = (System.UInt16)numericUpDown_locators_localNumber.Value;
             System.UInt16 mainLocal = (System.UInt16)numericUpDown_locators_mainLocalNumber.Value;
             bool editCell = false;
-            if (rows.Count == 0 && maskedTextBox_locators_openCode.Text.Split(' ')[0].ToCharArray().Length != 4 
+            if (maskedTextBox_locators_openCode.Text.Split(' ')[0].ToCharArray().Length != 4 
                 && maskedTextBox_locators_openCode.Text.Split(' ')[0].ToCharArray().Length != 0)
             {
                 OperationResultInfo(label_locators_info, rm.locators_key_error_wrong_data, System.Drawing.Color.Red);
@@ -62,7 +62,7 @@ namespace MBSEMINI
                         OperationResultInfo(label_locators_info, rm.locators_local_number_error, System.Drawing.Color.Red);
                         return;
                     }
-                    if (mainLocAdr == this.numericUpDown_locators_mainLocalNumber.Value + "")
+                    if (checkBox_locators_main.Checked && mainLocAdr == this.numericUpDown_locators_mainLocalNumber.Value + "")
                     {
                         OperationResultInfo(label_locators_info, rm.locators_local_main_number_error, System.Drawing.Color.Red);
                         return;

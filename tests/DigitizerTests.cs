@@ -28,9 +28,9 @@ namespace MBSEMINI.Tests
                 {
                     Add(app, 1, 5, 1, 1);
                     Add(app, 2, 7, 1, 2);
-                    Add(app, 1, 8, 2, 1);
+                    Add(app, 1, 8, 64, 1);
                     Tables.Info(app, "label_digi_info", pl.digi_success, false);
-                    string[][] added = { new[] { "1", "1.5", "1", "1" }, new[] { "2", "2.7", "1", "2" }, new[] { "3", "1.8", "2", "1" } };
+                    string[][] added = { new[] { "1", "1.5", "1", "1" }, new[] { "2", "2.7", "1", "2" }, new[] { "3", "1.8", "64", "1" } };
                     Assert.Equal(added, Tables.Rows(app, G));
 
                     Add(app, 2, 9, 1, 2);
@@ -43,7 +43,7 @@ namespace MBSEMINI.Tests
 
                     Tables.Select(app, G, 0);
                     app.Click("button_digi_delateSelected");
-                    Assert.Equal(new[] { new[] { "1", "2.7", "1", "2" }, new[] { "2", "1.8", "2", "1" } }, Tables.Rows(app, G));
+                    Assert.Equal(new[] { new[] { "1", "2.7", "1", "2" }, new[] { "2", "1.8", "64", "1" } }, Tables.Rows(app, G));
                     Tables.DeleteAll(app, "button_digi_delateAll", G);
                 }
             });

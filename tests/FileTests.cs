@@ -16,7 +16,6 @@ namespace MBSEMINI.Tests
             app.C<ComboBox>("locators_raiser_comboBox").SelectedIndex = riser - 1;
             app.C<NumericUpDown>("numericUpDown_locators_physicalAdress").Value = physical;
             app.C<NumericUpDown>("numericUpDown_locators_localNumber").Value = local;
-            app.C<CheckBox>("checkBox_locators_main").Checked = main != 0;
             app.C<NumericUpDown>("numericUpDown_locators_mainLocalNumber").Value = main;
             app.C<MaskedTextBox>("maskedTextBox_locators_openCode").Text = code;
             app.Click("button_locators_add");

@@ -10,11 +10,16 @@ namespace MBSEMINI.Tests
         private static readonly Translation.polish pl = new Translation.polish();
         private const string G = "oko_dataGridView";
 
+        /// <summary>Adds a code for one panel, or with panel 0 for all panels, chosen by the radio button alone.</summary>
         private static void Add(App app, int panel, string side, string code, bool click = true)
         {
-            app.C<RadioButton>(panel == 255 ? "OKO_radioButton_all" : "OKO_radioButton_one").Checked = true;
-            app.C<NumericUpDown>("numericUpDown_oko_panel").Value = panel;
-            app.C<ComboBox>("comboBox_oko_main_additional").SelectedItem = side;
+            app.C<RadioButton>(panel == 0 ? "OKO_radioButton_all" : "OKO_radioButton_one").Checked = true;
+            Assert.Equal(panel != 0, app.C<NumericUpDown>("numericUpDown_oko_panel").Enabled);
+            if (panel != 0)
+            {
+                app.C<NumericUpDown>("numericUpDown_oko_panel").Value = panel;
+                app.C<ComboBox>("comboBox_oko_main_additional").SelectedItem = side;
+            }
             app.C<MaskedTextBox>("maskedTextBox_oko_open_code").Text = code;
             if (click) app.Click("button_oko_add"); else app.C<Button>("button_oko_add").PerformClick();
         }
@@ -28,7 +33,7 @@ namespace MBSEMINI.Tests
                 {
                     Add(app, 3, pl.main, "1111");
                     Add(app, 3, pl.additional, "1111");
-                    Add(app, 255, pl.main, "2222");
+                    Add(app, 0, null, "2222");
                     Tables.Info(app, "label_OKO_info", pl.oko_key_add_success, false);
                     string[][] added =
                     {
@@ -40,6 +45,8 @@ namespace MBSEMINI.Tests
                     Add(app, 3, pl.main, "1111");
                     Tables.Info(app, "label_OKO_info", pl.oko_key_error, true);
                     Add(app, 4, pl.additional, "2222");
+                    Tables.Info(app, "label_OKO_info", pl.oko_key_error, true);
+                    Add(app, 0, null, "2222");
                     Tables.Info(app, "label_OKO_info", pl.oko_key_error, true);
                     Add(app, 4, pl.main, "12");
                     Tables.Info(app, "label_OKO_info", pl.oko_key_error, true);

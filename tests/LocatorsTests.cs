@@ -10,16 +10,6 @@ namespace MBSEMINI.Tests
         private static readonly Translation.polish pl = new Translation.polish();
         private const string G = "locators_dataGridView";
 
-        private static void Add(App app, int riser, int address, int local, int main, string code)
-        {
-            app.C<ComboBox>("locators_raiser_comboBox").SelectedIndex = riser - 1;
-            app.C<NumericUpDown>("numericUpDown_locators_physicalAdress").Value = address;
-            app.C<NumericUpDown>("numericUpDown_locators_localNumber").Value = local;
-            app.C<NumericUpDown>("numericUpDown_locators_mainLocalNumber").Value = main;
-            app.C<MaskedTextBox>("maskedTextBox_locators_openCode").Text = code;
-            app.Click("button_locators_add");
-        }
-
         [Fact]
         public void LocatorsAreAddedInRiserAndNumberOrderAndRefusedWhenTheyClash()
         {
@@ -27,10 +17,10 @@ namespace MBSEMINI.Tests
             {
                 using (App app = Tables.Open("tabPage_locators"))
                 {
-                    Add(app, 1, 10, 10, 110, "1234");
-                    Add(app, 2, 1, 20, 120, "2345");
-                    Add(app, 1, 2, 12, 0, "");
-                    Add(app, 1, 1, 11, 111, "0042");
+                    FileTests.Locator(app, 1, 10, 10, 110, "1234");
+                    FileTests.Locator(app, 2, 1, 20, 120, "2345");
+                    FileTests.Locator(app, 1, 2, 12, 0, "");
+                    FileTests.Locator(app, 1, 1, 11, 111, "0042");
                     Tables.Info(app, "label_locators_info", pl.locators_record_added, false);
                     Assert.Equal(new[]
                     {
@@ -38,11 +28,11 @@ namespace MBSEMINI.Tests
                         new[] { "1.10", "10", "110", "1234" }, new[] { "2.1", "20", "120", "2345" },
                     }, Tables.Rows(app, G));
 
-                    Add(app, 1, 5, 20, 0, "");
+                    FileTests.Locator(app, 1, 5, 20, 0, "");
                     Tables.Info(app, "label_locators_info", pl.locators_local_number_error, true);
-                    Add(app, 1, 5, 30, 110, "");
+                    FileTests.Locator(app, 1, 5, 30, 110, "");
                     Tables.Info(app, "label_locators_info", pl.locators_local_main_number_error, true);
-                    Add(app, 1, 5, 30, 130, "12");
+                    FileTests.Locator(app, 1, 5, 30, 130, "12");
                     Tables.Info(app, "label_locators_info", pl.locators_key_error_wrong_data, true);
                     Assert.Equal(4, Tables.Rows(app, G).Length);
 
@@ -59,10 +49,14 @@ namespace MBSEMINI.Tests
             {
                 using (App app = Tables.Open("tabPage_locators"))
                 {
-                    Add(app, 1, 1, 11, 111, "1111");
-                    Add(app, 2, 2, 12, 112, "2222");
+                    FileTests.Locator(app, 1, 1, 11, 111, "1111");
+                    // The open code of the only locator is checked as for any other.
+                    FileTests.Locator(app, 1, 1, 11, 111, "12");
+                    Tables.Info(app, "label_locators_info", pl.locators_key_error_wrong_data, true);
+                    Assert.Equal(new[] { new[] { "1.1", "11", "111", "1111" } }, Tables.Rows(app, G));
+                    FileTests.Locator(app, 2, 2, 12, 112, "2222");
                     app.AnswerMessage(DialogResult.Yes);
-                    Add(app, 2, 2, 13, 0, "3333");
+                    FileTests.Locator(app, 2, 2, 13, 0, "3333");
                     Assert.True(app.Answered);
                     Assert.Equal(pl.Question_2 + "2.2 ?", app.Messages[0]);
                     Tables.Info(app, "label_locators_info", pl.locators_record_modified, false);
@@ -93,14 +87,17 @@ namespace MBSEMINI.Tests
                     CheckBox main = app.C<CheckBox>("checkBox_locators_main");
                     main.Checked = false;
                     Assert.False(app.C<NumericUpDown>("numericUpDown_locators_mainLocalNumber").Enabled);
-                    Add(app, 1, 1, 11, 111, "");
+                    FileTests.Locator(app, 1, 1, 11, 111, "");
                     app.AnswerMessage(DialogResult.Yes);
-                    Add(app, 1, 1, 12, 112, "");
+                    FileTests.Locator(app, 1, 1, 12, 112, "");
                     Assert.True(app.Answered);
                     main.Checked = true;
                     Assert.True(app.C<NumericUpDown>("numericUpDown_locators_mainLocalNumber").Enabled);
-                    Add(app, 1, 2, 13, 113, "");
-                    Assert.Equal(new[] { new[] { "1.1", "12", "", "" }, new[] { "1.2", "13", "113", "" } }, Tables.Rows(app, G));
+                    FileTests.Locator(app, 1, 2, 13, 113, "");
+                    // Unchecked, the main number left in the box is not compared with the other rows.
+                    main.Checked = false;
+                    FileTests.Locator(app, 1, 3, 14, 113, "");
+                    Assert.Equal(new[] { new[] { "1.1", "12", "", "" }, new[] { "1.2", "13", "113", "" }, new[] { "1.3", "14", "", "" } }, Tables.Rows(app, G));
                 }
             });
         }
@@ -112,9 +109,9 @@ namespace MBSEMINI.Tests
             {
                 using (App app = Tables.Open("tabPage_locators"))
                 {
-                    Add(app, 1, 1, 11, 111, "");
-                    Add(app, 1, 2, 12, 112, "");
-                    Add(app, 1, 3, 13, 113, "");
+                    FileTests.Locator(app, 1, 1, 11, 111, "");
+                    FileTests.Locator(app, 1, 2, 12, 112, "");
+                    FileTests.Locator(app, 1, 3, 13, 113, "");
                     Tables.Select(app, G, 1);
                     app.Click("button_locators_delate");
                     Assert.Equal("1.1 1.3", string.Join(" ", Tables.Rows(app, G).Select(r => r[0])));
