@@ -18,7 +18,6 @@ namespace MBSEMINI
             if (loaded != null) return;
             using (Stream stream = Assembly.GetExecutingAssembly().GetManifestResourceStream(nameSpace + "." + assemblyName + ".dll"))
             {
-                if (stream == null) return;
                 byte[] bytes = new byte[stream.Length];
                 stream.Read(bytes, 0, bytes.Length);
                 loaded = Assembly.Load(bytes);

@@ -37,8 +37,7 @@ namespace MBSEMINI
 
             // Riser 1 is numbered from 1 and riser 2 follows it, so the two do not overlap.
             this.numericUpDown_LU1_logical.Value = 1;
-            this.numericUpDown_LU2_logical.Value = Math.Max(this.numericUpDown_LU2_logical.Minimum,
-                Math.Min(this.numericUpDown_LU2_logical.Maximum, (decimal)LU1count + 1));
+            this.numericUpDown_LU2_logical.Value = LU1count + 1;
             this.numericUpDown_LU1_main.Value = 0;
             this.numericUpDown_LU2_main.Value = 0;
         }

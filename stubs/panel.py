@@ -1,7 +1,7 @@
 #!/usr/bin/env python3
 # Stand-in for the panel (intercom power supply), so MBSEMINI can be run and tested on machines without one:
 # it answers the program's serial protocol (Comunicate in src/MBSEmini.3.cs, src/Config_1052_33R.cs) over a pseudo-terminal linked as a serial port name.
-"""Usage: panel.py [--port /dev/ttyUSB0] [--address 1] [--firmware 201] [--serial 4660] [--real-speed] [-v] CONFIG
+"""Usage: panel.py [--port /dev/ttyUSB0] [--address 1] [--firmware 201] [--serial 4660] [-v] CONFIG
 
 CONFIG is a configuration file saved by the program (511 pages of 34 bytes = 17374 bytes); the panel
 starts with those pages and keeps what the program writes in memory (the file is not changed).
@@ -127,20 +127,14 @@ def input_queue(fd):
 def main():
     p = argparse.ArgumentParser(description='Stand-in for the panel on a pseudo-terminal.')
     p.add_argument('config', help='configuration file saved by the program (17374 bytes)')
-    p.add_argument('--port', default=os.environ.get('PANEL_PORT', '/dev/ttyUSB0'),
-                   help='serial port name to link to the pty (default $PANEL_PORT or /dev/ttyUSB0)')
+    p.add_argument('--port', default='/dev/ttyUSB0', help='serial port name to link to the pty (default /dev/ttyUSB0)')
     p.add_argument('--address', type=int, default=1, help='bus address (0..255, default 1)')
     p.add_argument('--firmware', type=int, default=201, help='firmware number (0..65535, default 201)')
     p.add_argument('--serial', type=int, default=4660, help='serial number (0..65535, default 4660)')
-    p.add_argument('--real-speed', action='store_true', help='send answers at 2400 baud (a read takes ~72 s)')
     p.add_argument('-v', '--verbose', action='store_true', help='log each command to stderr')
     args = p.parse_args()
-    if not (0 <= args.address <= 255 and 0 <= args.firmware <= 65535 and 0 <= args.serial <= 65535):
-        p.error('--address must be 0..255, --firmware and --serial 0..65535')
     pages = load_pages(args.config)
     port = args.port
-    if not any(os.path.basename(port).startswith(x) for x in ('ttyS', 'ttyUSB', 'ttyACM')):
-        print('panel: warning: Mono lists only /dev/ttyS*, /dev/ttyUSB*, /dev/ttyACM*', file=sys.stderr)
     if os.path.lexists(port):
         if not os.path.islink(port):
             sys.exit('panel: %s exists and is not a link; choose another --port' % port)
@@ -165,7 +159,6 @@ def main():
     try:
         print('panel ready on %s' % port, flush=True)
         log(args.verbose, '%s -> %s' % (port, slave_name))
-        byte_time = 10 / 2400.0
         while True:
             wset = [master] if panel.outbuf else []
             r, w, _ = select.select([master], wset, [], 0.05)
@@ -183,14 +176,11 @@ def main():
                 if data:
                     panel.feed(data)
             if w and panel.outbuf:
-                chunk = panel.outbuf[:1] if args.real_speed else panel.outbuf
                 try:
-                    n = os.write(master, chunk)
+                    n = os.write(master, panel.outbuf)
                     del panel.outbuf[:n]
                 except BlockingIOError:
                     pass
-                if args.real_speed:
-                    time.sleep(byte_time)
             # an incomplete command or page that stopped arriving is dropped
             if panel.inbuf and now - panel.last_in > PARTIAL_AFTER:
                 log(args.verbose, '%d incomplete bytes dropped' % len(panel.inbuf))

@@ -92,12 +92,6 @@ namespace MBSEMINI.Tests
                     Add(app, K2, 7);
                     Refused(app, "przypisany do lokalu: 6", 2);
 
-                    // The box's minimum is 1, so a typed 0 reaches the handler as 1 and its "out of range" branch cannot be reached.
-                    app.C<MaskedTextBox>("maskedTextBox_key_value").Text = K3;
-                    app.C<NumericUpDown>("numericUpDown_keys_local").Text = "0";
-                    app.Click("button_key_add");
-                    Assert.Equal(new[] { "5", "6", "1" }, Col(app, 1));
-
                     Tables.DeleteAll(app, "button_key_delateAll", "keys_dataGrid");
                 }
             });

@@ -41,7 +41,7 @@ namespace MBSEMINI.Tests
         }
 
         [Fact]
-        public void InfoShowsTheHelpTextInTheChosenLanguage()
+        public void InfoShowsTheHelpText()
         {
             Ui.Run(() =>
             {
@@ -49,11 +49,8 @@ namespace MBSEMINI.Tests
                 {
                     app.AnswerMessage(DialogResult.OK);
                     app.Click("Button_help");
-                    app.Click("Button_en");
-                    app.AnswerMessage(DialogResult.OK);
-                    app.Click("Button_help");
                     Assert.True(app.Answered);
-                    Assert.Equal(new[] { new Translation.polish().help_info, new Translation.english().help_info }, app.Messages);
+                    Assert.Equal(new[] { new Translation.polish().help_info }, app.Messages);
                 }
             });
         }

@@ -121,7 +121,9 @@ namespace MBSEMINI.Tests
         private static void Connect(App app, bool auto, bool ping = true)
         {
             ComboBox list = app.C<ComboBox>("ComboBox_comList");
-            app.Call("ComboBox_comList_DropDown", list, EventArgs.Empty);
+            list.DroppedDown = true;
+            list.DroppedDown = false;
+            Assert.Contains(Port, list.Items.Cast<string>());
             list.SelectedIndex = auto ? 0 : list.Items.IndexOf(Port);
             app.Click("Button_connect");
             Assert.Equal(Port, list.SelectedItem);
@@ -156,12 +158,13 @@ namespace MBSEMINI.Tests
         }
 
         [Fact]
-        public void ConnectsByAutoAndByTheChosenPortAndDisconnectsOnTheButton()
+        public void ConnectsByAutoAndByTheChosenPortAndDisconnectsOnTheButtonAndOnClosing()
         {
             Ui.Run(() =>
             {
-                using (new Panel())
+                // The panel is plugged in after the window is up: the port list finds it on opening.
                 using (App app = new App())
+                using (new Panel())
                 {
                     Linked(app, false);
                     Connect(app, true);
@@ -171,6 +174,13 @@ namespace MBSEMINI.Tests
                     Linked(app, false);
                     Connect(app, false);
                     Linked(app, true);
+
+                    Thread thread = app.C<Thread>("comunicationThread");
+                    SerialDataLink link = app.C<SerialDataLink>("MatibusSerialDataLink");
+                    app.Form.Close();
+                    Assert.False(thread.IsAlive);
+                    Assert.False(link.IsConnected());
+                    Assert.False(link.IsRunning());
                 }
             });
         }
@@ -294,8 +304,7 @@ namespace MBSEMINI.Tests
                     app.Click("button_generateDefaultLocators");
                     Assert.True(app.Answered);
                     Assert.Equal(pl.Question_1, app.Messages.Last());
-                    Assert.Equal(new[] { Row(app, "1.1", 10, "500"), Row(app, "1.2", 11, "501"), Row(app, "1.3", 12, "502"),
-                        Row(app, "2.1", 20, ""), Row(app, "2.2", 21, "") }, Cells(rows));
+                    Assert.Equal(new[] { "1.1|10|500|7063", "1.2|11|501|1327", "1.3|12|502|7242", "2.1|20||5283", "2.2|21||8158" }, Cells(rows));
                 }
             });
         }
@@ -312,7 +321,7 @@ namespace MBSEMINI.Tests
                     app.Form.GenerateDefault_25Locators();
                     DataGridView rows = app.C<DataGridView>("locators_dataGridView"), oko = app.C<DataGridView>("oko_dataGridView");
                     Assert.True(Ui.Until(() => oko.Rows.Count == 1, 2000));
-                    Assert.Equal(Enumerable.Range(1, 50).Select(n => Row(app, (n > 25 ? "2." : "1.") + ((n - 1) % 25 + 1), n, "")), Cells(rows));
+                    Assert.Equal(Enumerable.Range(1, 50).Select(n => (n > 25 ? "2." : "1.") + ((n - 1) % 25 + 1) + "|" + n + "||" + Codes[n - 1]), Cells(rows));
                     Assert.Equal(new[] { "1|255|1234|" + pl.additional_and_main }, Cells(oko));
                     DonwloadedConfiguration conf = Form(app);
                     Assert.Equal(new[] { 0xFFFF, 1234 }, new int[] { conf.configuration.oko_adr[0], conf.configuration.oko_dat[0] });
@@ -320,10 +329,10 @@ namespace MBSEMINI.Tests
             });
         }
 
-        private static string Row(App app, string slot, int logical, string main)
-        {
-            return string.Join("|", slot, logical, main, ((ushort)app.Call("GenerateIKO", (uint)logical, (uint)Serial)).ToString("0000"));
-        }
+        /// <summary>The open codes of logical codes 1..50 for the stand-in's serial number 4711.</summary>
+        private static readonly string[] Codes = ("7702 7823 3321 1684 5518 9950 9361 5148 4218 7063 1327 7242 3887 2599 8235 2145 4034 " +
+            "6791 6480 5283 8158 5831 4850 6733 7193 2448 7416 6074 0790 2786 1764 0751 0704 6025 0490 9985 9741 3941 4233 1821 2224 " +
+            "6067 7202 0898 1553 8436 2576 0230 9785 4790").Split(' ');
 
         private static IEnumerable<string> Cells(DataGridView grid)
         {
