@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
+using System.Drawing.Drawing2D;
 using System.Drawing.Printing;
 using System.IO;
 using System.Windows.Forms;
@@ -33,21 +34,20 @@ namespace MBSEMINI
         /// </summary>
         private void printOnePage(PrintPageEventArgs e, int from, int to, int x, int y, int rowHeight, int colWidth)
         {
-            float unit = TextUnit(e.Graphics, pdoc);
+            GraphicsState state = ScaleTextForPrinter(e.Graphics, pdoc);
             using (StringFormat centered = new StringFormat())
             using (StringFormat leftAligned = new StringFormat())
-            // The longest lines (4, 5 and 9) fit a card of the two-column layout in 8 points.
-            using (Font regular = new Font("Times New Roman", 8, FontStyle.Regular, GraphicsUnit.Point))
-            using (Font bold = new Font("Times New Roman", 8, FontStyle.Bold, GraphicsUnit.Point))
+            using (Font regular = new Font("Times New Roman", 10, FontStyle.Regular, GraphicsUnit.Point))
+            using (Font bold = new Font("Times New Roman", 10, FontStyle.Bold, GraphicsUnit.Point))
             {
                 centered.Alignment = StringAlignment.Center;
                 centered.LineAlignment = StringAlignment.Center;
                 centered.Trimming = StringTrimming.EllipsisCharacter;
-                centered.FormatFlags = StringFormatFlags.NoWrap;
+                centered.FormatFlags = StringFormatFlags.NoWrap | StringFormatFlags.NoClip;
                 leftAligned.Alignment = StringAlignment.Near;
                 leftAligned.LineAlignment = StringAlignment.Center;
                 leftAligned.Trimming = StringTrimming.EllipsisCharacter;
-                leftAligned.FormatFlags = StringFormatFlags.NoWrap;
+                leftAligned.FormatFlags = StringFormatFlags.NoWrap | StringFormatFlags.NoClip;
 
                 for (int r = from; r <= to && r < dataGridView_sumUp.Rows.Count; r++)
                 {
@@ -59,33 +59,30 @@ namespace MBSEMINI
                     float top = y + (r - from) * rowHeight;
                     for (int c = 0; c < sumUpColumnStart.Length; c++)
                     {
-                        // Two units of padding keep the text off the ruled lines; DrawString clips
-                        // the text to this rectangle.
+                        // Two units of padding keep the text off the ruled lines.
                         RectangleF cell = new RectangleF(x + sumUpColumnStart[c] * colWidth + 2, top,
                                                          sumUpColumnWidth[c] * colWidth - 4, rowHeight);
-                        e.Graphics.DrawString(Convert.ToString(row.Cells[c].Value), rowFont, Brushes.Black, Scaled(cell, unit),
+                        e.Graphics.DrawString(Convert.ToString(row.Cells[c].Value), rowFont, Brushes.Black, cell,
                                               c == 4 ? leftAligned : centered);
                     }
                 }
             }
+            e.Graphics.Restore(state);
         }
 
         /// <summary>
-        /// Prepares g for text and gives the size of a display unit (1/100 inch, the page unit of
-        /// print pages) in the unit text is drawn in. Mono places printed text in points whatever
-        /// the page unit, so a printout draws in points; a preview stays in display units.
+        /// Under Mono a printer lays text out as if display units (1/100 inch, the page unit of
+        /// print pages) were points: printed text comes out 100/72 too large and too far from the
+        /// page's corner, and text clipped to its layout rectangle is lost (hence NoClip). So text
+        /// printed under Mono is drawn through a scale of 0.72; lines, previews and printing
+        /// elsewhere are right as they are. Restore the state returned once the text is drawn.
         /// </summary>
-        private static float TextUnit(Graphics g, PrintDocument document)
+        private static GraphicsState ScaleTextForPrinter(Graphics g, PrintDocument document)
         {
-            if (document.PrintController.IsPreview)
-                return 1F;
-            g.PageUnit = GraphicsUnit.Point;
-            return 0.72F;
-        }
-
-        private static RectangleF Scaled(RectangleF r, float unit)
-        {
-            return new RectangleF(r.X * unit, r.Y * unit, r.Width * unit, r.Height * unit);
+            GraphicsState state = g.Save();
+            if (Type.GetType("Mono.Runtime") != null && !document.PrintController.IsPreview)
+                g.ScaleTransform(0.72F, 0.72F);
+            return state;
         }
 
         #endregion
@@ -189,10 +186,9 @@ namespace MBSEMINI
         /// </summary>
         private void cards_PrintPage(object sender, PrintPageEventArgs e)
         {
-            float unit = TextUnit(e.Graphics, (PrintDocument)sender);
-            RectangleF area = Scaled(e.MarginBounds, unit);
-            float cardWidth = area.Width / CARDS_COLUMNS;
-            float cardHeight = area.Height / CARDS_ROWS;
+            Rectangle area = e.MarginBounds;
+            float cardWidth = (float)area.Width / CARDS_COLUMNS;
+            float cardHeight = (float)area.Height / CARDS_ROWS;
 
             for (int r = 0; r < CARDS_ROWS && data.Count > 0; r++)
             {
@@ -200,8 +196,8 @@ namespace MBSEMINI
                 {
                     RectangleF card = new RectangleF(area.Left + c * cardWidth, area.Top + r * cardHeight, cardWidth, cardHeight);
                     // A small gap between neighbouring cards leaves room for cutting them apart.
-                    card.Inflate(-4F * unit, -4F * unit);
-                    DrawCard(e.Graphics, card, data.Dequeue());
+                    card.Inflate(-4F, -4F);
+                    DrawCard(e.Graphics, card, data.Dequeue(), (PrintDocument)sender);
                 }
             }
 
@@ -213,7 +209,7 @@ namespace MBSEMINI
         /// Draws one tenant card for a locator row into the given rectangle: a frame, the codes,
         /// the instructions for opening the door and the installer lines.
         /// </summary>
-        private void DrawCard(Graphics g, RectangleF card, DataGridViewRow row)
+        private void DrawCard(Graphics g, RectangleF card, DataGridViewRow row, PrintDocument document)
         {
             g.DrawRectangle(Pens.Black, card.X, card.Y, card.Width, card.Height);
 
@@ -227,9 +223,9 @@ namespace MBSEMINI
             string key7 = IKO_leaflets_sinthesi_checkBox.Checked ? CARD_KEY_NAME : CARD_KEY_SYMBOL;
             string key9 = IKO_leaflets_sinthesi_checkBox.Checked ? CARD_OK_NAME : CARD_OK_SYMBOL;
 
-            // The longest lines (4, 5 and 9) fit a card of the two-column layout in 8 points.
-            using (Font regular = new Font("Times New Roman", 8, FontStyle.Regular, GraphicsUnit.Point))
-            using (Font bold = new Font("Times New Roman", 8, FontStyle.Bold, GraphicsUnit.Point))
+            GraphicsState state = ScaleTextForPrinter(g, document);
+            using (Font regular = new Font("Times New Roman", 10, FontStyle.Regular, GraphicsUnit.Point))
+            using (Font bold = new Font("Times New Roman", 10, FontStyle.Bold, GraphicsUnit.Point))
             {
                 CardLine(g, inner, lineStep, 0, rm.card_line_1, local, regular, bold);
                 CardLine(g, inner, lineStep, 1, rm.card_line_2, local, regular, bold);
@@ -250,10 +246,11 @@ namespace MBSEMINI
                 CardLine(g, inner, lineStep, 12, IKO_leaflets_line2_textBox.Text, null,
                          Line2_bold_checkBox.Checked ? bold : regular, bold);
             }
+            g.Restore(state);
         }
 
         /// <summary>
-        /// Draws one card line in the given slot: the text at the left, clipped to the card, and,
+        /// Draws one card line in the given slot: the text at the left and,
         /// when value is not null, the value in bold at the right after a colon.
         /// </summary>
         private static void CardLine(Graphics g, RectangleF inner, float lineStep, int slot, string text, string value, Font textFont, Font valueFont)
@@ -263,7 +260,7 @@ namespace MBSEMINI
             {
                 format.LineAlignment = StringAlignment.Center;
                 format.Trimming = StringTrimming.EllipsisCharacter;
-                format.FormatFlags = StringFormatFlags.NoWrap;
+                format.FormatFlags = StringFormatFlags.NoWrap | StringFormatFlags.NoClip;
 
                 if (value != null)
                 {
