@@ -34,7 +34,7 @@ namespace MBSEMINI
         public SerialDataLink(int baudRate, Parity parity, int dataBits, StopBits stopBits)
         {
             serialPort = new SerialPort();
-            serialPort.BaudRate = 2400;
+            serialPort.BaudRate = baudRate;
             serialPort.Parity = parity;
             serialPort.DataBits = dataBits;
             serialPort.StopBits = stopBits;
@@ -113,8 +113,13 @@ namespace MBSEMINI
             }
             catch (Exception)
             {
+                // A thread starts only once: the old worker is let finish its pass and a new one
+                // is started in its place.
+                run = false;
+                thread.Join();
                 thread = new Thread(DataLinkRunner);
                 run = true;
+                thread.Start();
             }
 
         }

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
+using System.IO.Ports;
 using System.Linq;
 using System.Reflection;
 using System.Threading;
@@ -181,6 +182,30 @@ namespace MBSEMINI.Tests
                     Assert.False(thread.IsAlive);
                     Assert.False(link.IsConnected());
                     Assert.False(link.IsRunning());
+                }
+            });
+        }
+
+        [Fact]
+        public void TheLinkRunsAtTheBaudRateItIsGivenAndStartsAgainAfterAStop()
+        {
+            Ui.Run(() =>
+            {
+                using (new Panel())
+                {
+                    SerialDataLink link = new SerialDataLink(9600, Parity.None, 8, StopBits.One);
+                    Assert.Equal(SerialDataLink.CONNECTION_STATUS.OPEN_SUCCESS, link.Connect(Port));
+                    Process stty = Process.Start(new ProcessStartInfo("stty", "-F " + Port + " speed") { UseShellExecute = false, RedirectStandardOutput = true });
+                    Assert.Equal("9600", stty.StandardOutput.ReadToEnd().Trim());
+                    link.StartDataLink();
+                    link.StopDataLink();
+                    link.StartDataLink();
+                    byte[] ping = CMD_ping.Select(c => (byte)c).ToArray();
+                    link.TxFIFO_put(new DataPacket(ping, 0, ping.Length));
+                    Assert.True(Ui.Until(() => link.RxFIFO_size() > 0, 3000));
+                    Assert.Equal(new byte[] { 0x33, Address, Firmware & 0xFF, Firmware >> 8, Serial & 0xFF, Serial >> 8, 0, 1 }, link.RxFIFO_get().data);
+                    link.StopDataLink();
+                    link.Disconnect();
                 }
             });
         }
