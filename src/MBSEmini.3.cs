@@ -93,10 +93,10 @@ namespace MBSEMINI
                 {
                     DataPacket rxPacket = MatibusSerialDataLink.RxFIFO_get();
 
-                    // Ping reply: at least 8 bytes, 0x33 at byte 0 and 0x01 at byte 7. Byte 1 is
-                    // the bus address, bytes 2–3 are firmware and bytes 4–5 are the serial number,
-                    // both low byte first.
-                    if ((rxPacket.data.Length >= 8) && (rxPacket.data[0] == 0x33) && (rxPacket.data[7] == 0x01))
+                    // Ping reply: at least 8 bytes and shorter than a page, 0x33 at byte 0 and 0x01
+                    // at byte 7. Byte 1 is the bus address, bytes 2–3 are firmware and bytes 4–5
+                    // are the serial number, both low byte first.
+                    if ((rxPacket.data.Length >= 8) && (rxPacket.data.Length < 34) && (rxPacket.data[0] == 0x33) && (rxPacket.data[7] == 0x01))
                     {
                         if (sendTimeout > 0) { sendTimeout--; }
                         byte[] fw = { rxPacket.data[2], rxPacket.data[3] };
