@@ -713,7 +713,7 @@ namespace MBSEMINI
                 p708_0 = "180 Ohm calls switchbord and 68 Ohm controls OC";
                 p708_1 = "Both buttons calls switchboard";
                 p708_2 = "Both buttons controls OC";
-                p708_3 = "180 Ohms realizuje OC, rezystor 68 wywołuje CP";
+                p708_3 = "180 Ohm controls OC and 68 Ohm calls switchboard";
                 p711 = "Video";
                     p711_0 = "OC1 controls video";
                     p711_1 = "EO controls video (1752/50)";
@@ -821,7 +821,7 @@ namespace MBSEMINI
                 line = "Line";
                 type_of_panel = "Type of Panel";
 
-                help_info = "MBSEmini ver.2.00 \nContact: contact@vendor.example";
+                help_info = "MBSEmini ver.2.01 \nContact: contact@vendor.example";
                 card_line_1 = "Number of apartment";
                 card_line_2 = "Call code";
                 card_line_3 = "Open code";
