@@ -38,7 +38,8 @@ namespace MBSEMINI
             System.UInt16 local = (System.UInt16)numericUpDown_locators_localNumber.Value;
             System.UInt16 mainLocal = (System.UInt16)numericUpDown_locators_mainLocalNumber.Value;
             bool editCell = false;
-            if (maskedTextBox_locators_openCode.Text.Split(' ')[0].ToCharArray().Length != 4 
+            if (maskedTextBox_locators_openCode.Text.Split(' ').Length > 1
+                || maskedTextBox_locators_openCode.Text.Split(' ')[0].ToCharArray().Length != 4 
                 && maskedTextBox_locators_openCode.Text.Split(' ')[0].ToCharArray().Length != 0)
             {
                 OperationResultInfo(label_locators_info, rm.locators_key_error_wrong_data, System.Drawing.Color.Red);
@@ -524,11 +525,11 @@ namespace MBSEMINI
                 digi_dataGridView.Rows.Add(new object[] { lp, riser + "." + citofon, digi, button });
                 CellColors(System.Drawing.Color.Black, System.Drawing.Color.White, digi_dataGridView.Rows[digi_dataGridView.Rows.Count - 1], 0);
                 OperationResultInfo(label_digi_info, rm.digi_success, System.Drawing.Color.Black);
-                MaskedTextBoxError(maskedTextBox_oko_open_code, false, false);
+                NumericUpDownError(numericUpDown_digi_digi, false, false);
                 return;
             }
             OperationResultInfo(label_digi_info, rm.digi_overflow_error, System.Drawing.Color.Red);
-            MaskedTextBoxError(maskedTextBox_oko_open_code, true, true);
+            NumericUpDownError(numericUpDown_digi_digi, true, true);
             return;
         }
         private void button_digi_delateSelected_Click(object sender, System.EventArgs e)
@@ -742,6 +743,7 @@ namespace MBSEMINI
                 e.Graphics.DrawLine(System.Drawing.Pens.Black, LeftMargin + (int)(x_width * 22.5), TopMargin, LeftMargin + (int)((System.Single)x_width * 22.5), TopMargin + y_height * 40);
 
                 printOnePage(e, 0, 39, starX, starY, y_height, x_width);
+                tableFont.Dispose();
                 e.HasMorePages = true;
                 print_more = false;
             }
@@ -767,6 +769,7 @@ namespace MBSEMINI
                 e.Graphics.DrawLine(System.Drawing.Pens.Black, LeftMargin + (int)(x_width * 22.5), TopMargin, LeftMargin + (int)((System.Single)x_width * 22.5), TopMargin + y_height * 29);
 
                 printOnePage(e, 40, 68, starX, starY, y_height, x_width);
+                tableFont.Dispose();
                 e.HasMorePages = false;
             }
         }
