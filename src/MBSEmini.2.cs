@@ -8,6 +8,9 @@ namespace MBSEMINI
 {
     public partial class MBSEmini : Form
     {
+        private static readonly Font sumUpBold = new Font("Trebuchet MS", 12, FontStyle.Bold, GraphicsUnit.Point);
+        private static readonly Font sumUpRegular = new Font("Trebuchet MS", 12, FontStyle.Regular, GraphicsUnit.Point);
+
         /// <summary>
         /// Rebuilds the summary table from scratch, with one row per parameter and a bold header
         /// row for each menu group. Each row holds a marker, the group number, the two digits of
@@ -29,10 +32,10 @@ namespace MBSEMINI
             dc.SetDefaultConfiguration();
             GetConfiguration(ref dc.configuration);
 
-            // Both fonts are created again on every rebuild and are shared by every row of the
-            // table.
-            Font bold = new Font("Trebuchet MS", 12, FontStyle.Bold, GraphicsUnit.Point);
-            Font regular = new Font("Trebuchet MS", 12, FontStyle.Regular, GraphicsUnit.Point);
+            // Both fonts are made once and are shared by every row of the table, so a rebuild
+            // allocates no new fonts.
+            Font bold = sumUpBold;
+            Font regular = sumUpRegular;
 
             // k is the index of the row just added. It must go up exactly once per Rows.Add so
             // that each font lands on its own row. If a Rows.Add is added or removed without the
