@@ -1,6 +1,6 @@
 #!/usr/bin/env python3
 # Stand-in for the panel (intercom power supply), so MBSEMINI can be run and tested on machines without one:
-# it answers the program's serial protocol (Comunicate in src/MBSEmini.3.cs, src/Config_1052_33R.cs) over a pseudo-terminal linked as a serial port name.
+# it answers the program's serial protocol (Comunicate in src/MBSEmini.Communication.cs, src/Config_1052_33R.cs) over a pseudo-terminal linked as a serial port name.
 """Usage: panel.py [--port /dev/ttyUSB0] [--address 1] [--firmware 201] [--serial 4660] [-v] CONFIG
 
 CONFIG is a configuration file saved by the program (511 pages of 34 bytes = 17374 bytes); the panel
