@@ -142,7 +142,7 @@ namespace MBSEMINI
         /// A configuration together with the pages it is sent in, and the state of a read or a
         /// write of the device. The communication thread and the form both use one instance.
         /// </summary>
-        public class DonwloadedConfiguration
+        public class DownloadedConfiguration
         {
             public const int PAGE_COUNT = 511;
             public const int PAGE_SIZE = 34;
@@ -404,7 +404,7 @@ namespace MBSEMINI
             /// <summary>
             /// Queues every page of newConf that differs from the page read back from the device.
             /// </summary>
-            public void CompareConfiguration(DonwloadedConfiguration newConf)
+            public void CompareConfiguration(DownloadedConfiguration newConf)
             {
                 toWrite.Clear();
                 for (int n = 1; n <= PAGE_COUNT; n++)

@@ -184,7 +184,7 @@ namespace MBSEMINI
                                 
                                 // toWrite holds indexes into NewConfiguration.pages. Each
                                 // acknowledgement sends exactly one page.
-                                DonwloadedConfiguration.page pag = NewConfiguration.pages[LastConfiguration.toWrite.Dequeue()];
+                                DownloadedConfiguration.page pag = NewConfiguration.pages[LastConfiguration.toWrite.Dequeue()];
                                 DataPacket sp = new DataPacket(pag.data, 0, pag.data.Length);
                                 MatibusSerialDataLink.TxFIFO_put(sp);
                                 
@@ -207,7 +207,7 @@ namespace MBSEMINI
                             if (LastConfiguration.toWrite.Count > 0)
                             {
                                 
-                                DonwloadedConfiguration.page pag = NewConfiguration.pages[LastConfiguration.toWrite.Dequeue()];
+                                DownloadedConfiguration.page pag = NewConfiguration.pages[LastConfiguration.toWrite.Dequeue()];
                                 DataPacket sp = new DataPacket(pag.data, 0, pag.data.Length);
                                 MatibusSerialDataLink.TxFIFO_put(sp);
                                 ProgressBarUpdate(255+(pag.number / 2));

@@ -54,7 +54,7 @@ namespace MBSEMINI
                 if (MessageBox.Show(rm.Question_3, "", MessageBoxButtons.YesNo) != DialogResult.Yes)
                     return;
             }
-            Config_1052_33R.DonwloadedConfiguration conf = new Config_1052_33R.DonwloadedConfiguration();
+            Config_1052_33R.DownloadedConfiguration conf = new Config_1052_33R.DownloadedConfiguration();
             conf.SetDefaultConfiguration();
             UpdateConfiguration(conf.configuration);
         }
@@ -67,7 +67,7 @@ namespace MBSEMINI
         {
             // Built as for a write to the device: defaults first, so fields no control sets
             // keep their factory value.
-            Config_1052_33R.DonwloadedConfiguration conf = new Config_1052_33R.DonwloadedConfiguration();
+            Config_1052_33R.DownloadedConfiguration conf = new Config_1052_33R.DownloadedConfiguration();
             conf.SetDefaultConfiguration();
             GetConfiguration(ref conf.configuration);
             conf.PackData();
@@ -85,9 +85,9 @@ namespace MBSEMINI
                 {
                     using (FileStream file = new FileStream(dialog.FileName, FileMode.Create, FileAccess.Write))
                     {
-                        for (int n = 1; n <= Config_1052_33R.DonwloadedConfiguration.PAGE_COUNT; n++)
+                        for (int n = 1; n <= Config_1052_33R.DownloadedConfiguration.PAGE_COUNT; n++)
                         {
-                            file.Write(conf.pages[n].data, 0, Config_1052_33R.DonwloadedConfiguration.PAGE_SIZE);
+                            file.Write(conf.pages[n].data, 0, Config_1052_33R.DownloadedConfiguration.PAGE_SIZE);
                         }
                     }
                 }
@@ -106,8 +106,8 @@ namespace MBSEMINI
         /// </summary>
         private void Button_openFile_Click(object sender, EventArgs e)
         {
-            const int count = Config_1052_33R.DonwloadedConfiguration.PAGE_COUNT;
-            const int size = Config_1052_33R.DonwloadedConfiguration.PAGE_SIZE;
+            const int count = Config_1052_33R.DownloadedConfiguration.PAGE_COUNT;
+            const int size = Config_1052_33R.DownloadedConfiguration.PAGE_SIZE;
 
             using (OpenFileDialog dialog = new OpenFileDialog())
             {
@@ -142,7 +142,7 @@ namespace MBSEMINI
                     }
                 }
 
-                Config_1052_33R.DonwloadedConfiguration conf = new Config_1052_33R.DonwloadedConfiguration();
+                Config_1052_33R.DownloadedConfiguration conf = new Config_1052_33R.DownloadedConfiguration();
                 for (int n = 1; n <= count; n++)
                 {
                     byte[] page = new byte[size];

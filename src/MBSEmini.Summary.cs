@@ -22,13 +22,13 @@ namespace MBSEMINI
         {
             // This instance only ever holds factory values. It gives the right-hand "default"
             // column, so it must not be passed to GetConfiguration.
-            DonwloadedConfiguration defaultConf = new DonwloadedConfiguration();
+            DownloadedConfiguration defaultConf = new DownloadedConfiguration();
             defaultConf.SetDefaultConfiguration();
 
             // The current configuration starts from the defaults before GetConfiguration fills it
             // through ref. Any field that GetConfiguration leaves untouched therefore shows its
             // default in both columns.
-            DonwloadedConfiguration dc = new DonwloadedConfiguration();
+            DownloadedConfiguration dc = new DownloadedConfiguration();
             dc.SetDefaultConfiguration();
             GetConfiguration(ref dc.configuration);
 

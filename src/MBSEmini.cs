@@ -44,7 +44,7 @@ namespace MBSEMINI
             uiContext = SynchronizationContext.Current;
             // This and the serial link are created before the communication thread starts, so
             // Comunicate never sees them unassigned.
-            LastConfiguration = new Config_1052_33R.DonwloadedConfiguration();
+            LastConfiguration = new Config_1052_33R.DownloadedConfiguration();
             // The panel link runs at 2400 baud, 8 data bits, no parity and one stop bit. The
             // device must be set to the same framing.
             MatibusSerialDataLink = new SerialDataLink(2400, Parity.None, 8, StopBits.One);
@@ -146,13 +146,13 @@ namespace MBSEMINI
         /// This is the configuration most recently read from the device. It is never null after
         /// construction, because it starts as an empty downloaded configuration.
         /// </summary>
-        private Config_1052_33R.DonwloadedConfiguration LastConfiguration;
+        private Config_1052_33R.DownloadedConfiguration LastConfiguration;
 
         /// <summary>
         /// This is the configuration being prepared to write to the device. It stays unassigned
         /// until a write is prepared.
         /// </summary>
-        private Config_1052_33R.DonwloadedConfiguration NewConfiguration;
+        private Config_1052_33R.DownloadedConfiguration NewConfiguration;
 
         /// <summary>
         /// This marks whether the current device operation is a write rather than a read.

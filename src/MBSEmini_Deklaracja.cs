@@ -497,7 +497,7 @@ namespace MBSEMINI
 			{
 				if (LastConfiguration.NowReading() == false && LastConfiguration.NowWriting() == false)
 				{
-					NewConfiguration = new Config_1052_33R.DonwloadedConfiguration();
+					NewConfiguration = new Config_1052_33R.DownloadedConfiguration();
 					NewConfiguration.SetDefaultConfiguration();
 
 					// The structure is first filled with defaults, so any field GetConfiguration

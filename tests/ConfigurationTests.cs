@@ -27,9 +27,9 @@ namespace MBSEMINI.Tests
             return value;
         }
 
-        private static DonwloadedConfiguration Filled()
+        private static DownloadedConfiguration Filled()
         {
-            DonwloadedConfiguration conf = new DonwloadedConfiguration();
+            DownloadedConfiguration conf = new DownloadedConfiguration();
             conf.SetDefaultConfiguration();
             int counter = 1;
             conf.configuration = (MATIBUS_configuration)Fill(conf.configuration, ref counter);
@@ -40,8 +40,8 @@ namespace MBSEMINI.Tests
         [Fact]
         public void PackDataAndExtractDataGiveBackEveryField()
         {
-            DonwloadedConfiguration sent = Filled();
-            DonwloadedConfiguration received = new DonwloadedConfiguration();
+            DownloadedConfiguration sent = Filled();
+            DownloadedConfiguration received = new DownloadedConfiguration();
             for (ushort n = 1; n <= 511; n++)
             {
                 Assert.Equal(new byte[] { (byte)n, (byte)(n >> 8) }, sent.pages[n].data.Take(2).ToArray());
@@ -54,12 +54,12 @@ namespace MBSEMINI.Tests
         [Fact]
         public void CompareConfigurationQueuesExactlyThePagesThatDiffer()
         {
-            DonwloadedConfiguration device = Filled();
-            DonwloadedConfiguration read = new DonwloadedConfiguration();
+            DownloadedConfiguration device = Filled();
+            DownloadedConfiguration read = new DownloadedConfiguration();
             read.StartWritingConfiguration();
             for (ushort n = 1; n <= 511; n++) read.AddPage(device.pages[n].data, n);
 
-            DonwloadedConfiguration changed = Filled();
+            DownloadedConfiguration changed = Filled();
             changed.configuration.konf_lu.p001_stop_time++;          // page 1
             changed.configuration.ibutton_b[1023].data[5]++;       // near the end of the tables
             changed.PackData();

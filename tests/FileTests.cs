@@ -111,7 +111,7 @@ namespace MBSEMINI.Tests
                         MATIBUS_configuration before = ParameterTests.Get(app);
                         string tables = Tables(app);
 
-                        DonwloadedConfiguration conf = new DonwloadedConfiguration();
+                        DownloadedConfiguration conf = new DownloadedConfiguration();
                         conf.SetDefaultConfiguration();
                         conf.PackData();
                         byte[] content = Enumerable.Range(1, 511).SelectMany(n => conf.pages[n].data).ToArray();

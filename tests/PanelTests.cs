@@ -21,7 +21,7 @@ namespace MBSEMINI.Tests
         /// <summary>The stand-in on Port, started from Conf; its -v log is kept.</summary>
         private sealed class Panel : IDisposable
         {
-            public readonly DonwloadedConfiguration Conf = Start();
+            public readonly DownloadedConfiguration Conf = Start();
             private readonly List<string> log = new List<string>();
             private readonly Process process;
             private readonly string file = Path.GetTempFileName();
@@ -88,9 +88,9 @@ namespace MBSEMINI.Tests
             }
         }
 
-        private static DonwloadedConfiguration Start()
+        private static DownloadedConfiguration Start()
         {
-            DonwloadedConfiguration c = new DonwloadedConfiguration();
+            DownloadedConfiguration c = new DownloadedConfiguration();
             c.SetDefaultConfiguration();
             ref MATIBUS_configuration m = ref c.configuration;
             m.konf_lu.p001_stop_time = 75;
@@ -112,9 +112,9 @@ namespace MBSEMINI.Tests
         }
 
         /// <summary>The form's configuration as a write packs it.</summary>
-        private static DonwloadedConfiguration Form(App app)
+        private static DownloadedConfiguration Form(App app)
         {
-            DonwloadedConfiguration c = new DonwloadedConfiguration { configuration = ParameterTests.Get(app) };
+            DownloadedConfiguration c = new DownloadedConfiguration { configuration = ParameterTests.Get(app) };
             c.PackData();
             return c;
         }
@@ -142,10 +142,10 @@ namespace MBSEMINI.Tests
         private static void Read(App app)
         {
             Press(app, "Button_readDevice");
-            Assert.True(app.C<DonwloadedConfiguration>("LastConfiguration").NowReading());
-            Assert.True(Ui.Until(() => !app.C<DonwloadedConfiguration>("LastConfiguration").NowReading(), 5000));
+            Assert.True(app.C<DownloadedConfiguration>("LastConfiguration").NowReading());
+            Assert.True(Ui.Until(() => !app.C<DownloadedConfiguration>("LastConfiguration").NowReading(), 5000));
             Ui.Pump(200);
-            Assert.True(app.C<DonwloadedConfiguration>("LastConfiguration").pages[511] != null, string.Join("; ", app.Messages));
+            Assert.True(app.C<DownloadedConfiguration>("LastConfiguration").pages[511] != null, string.Join("; ", app.Messages));
         }
 
         private static void Linked(App app, bool on)
@@ -243,7 +243,7 @@ namespace MBSEMINI.Tests
                     Connect(app, false, false);
                     app.C<NumericUpDown>("p001_numericUpDown").Value = 90;
                     app.C<NumericUpDown>("p705_numericUpDown").Value = 9;
-                    DonwloadedConfiguration written = Form(app), device = new DonwloadedConfiguration();
+                    DownloadedConfiguration written = Form(app), device = new DownloadedConfiguration();
                     for (ushort n = 1; n <= 511; n++) device.AddPage(panel.Conf.pages[n].data, n);
                     device.CompareConfiguration(written);
                     int[] differ = device.toWrite.ToArray();
@@ -254,7 +254,7 @@ namespace MBSEMINI.Tests
                     Press(app, "Button_writeDevice");
                     Assert.True(app.Answered);
                     Assert.Equal(pl.Question_4, app.Messages.Single());
-                    DonwloadedConfiguration last = app.C<DonwloadedConfiguration>("LastConfiguration");
+                    DownloadedConfiguration last = app.C<DownloadedConfiguration>("LastConfiguration");
                     Assert.True(Ui.Until(() => !last.NowWriting(), 5000));
                     Assert.True(panel.Has("panel: write: end"));
                     Assert.Equal(differ, panel.Stored());
@@ -288,7 +288,7 @@ namespace MBSEMINI.Tests
                     Press(app, "Button_readDevice");
                     Assert.True(Ui.Until(() => app.Answered, 5000));
                     Assert.Equal("Błąd odczytu danych", app.Messages.Single());
-                    Assert.False(app.C<DonwloadedConfiguration>("LastConfiguration").NowReading());
+                    Assert.False(app.C<DownloadedConfiguration>("LastConfiguration").NowReading());
                     Assert.Equal(0, app.C<ProgressBar>("progressBar_info").Value);
                     Linked(app, true);
 
@@ -348,7 +348,7 @@ namespace MBSEMINI.Tests
                     Assert.True(Ui.Until(() => oko.Rows.Count == 1, 2000));
                     Assert.Equal(Enumerable.Range(1, 50).Select(n => (n > 25 ? "2." : "1.") + ((n - 1) % 25 + 1) + "|" + n + "||" + Codes[n - 1]), Cells(rows));
                     Assert.Equal(new[] { "1|255|1234|" + pl.additional_and_main }, Cells(oko));
-                    DonwloadedConfiguration conf = Form(app);
+                    DownloadedConfiguration conf = Form(app);
                     Assert.Equal(new[] { 0xFFFF, 1234 }, new int[] { conf.configuration.oko_adr[0], conf.configuration.oko_dat[0] });
                 }
             });

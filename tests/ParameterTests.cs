@@ -12,7 +12,7 @@ namespace MBSEMINI.Tests
     {
         internal static MATIBUS_configuration Factory()
         {
-            DonwloadedConfiguration c = new DonwloadedConfiguration();
+            DownloadedConfiguration c = new DownloadedConfiguration();
             c.SetDefaultConfiguration();
             return c.configuration;
         }
