@@ -37,7 +37,7 @@ namespace MBSEMINI
         {
             // Counts pings not yet answered. Each ping adds one and each valid ping reply removes
             // one, so after three unanswered pings the link is dropped.
-            int sendTimeout = 0;
+            int unansweredPings = 0;
             int readTimeoutCnt = 0;
             int writeTimeoutCnt = 0;
             bool send_flag = false;
@@ -48,7 +48,7 @@ namespace MBSEMINI
 
                 if (MatibusSerialDataLink.IsConnected() == true)
                 {
-                    if (sendTimeout <= 2)
+                    if (unansweredPings <= 2)
                     {
                         // Pings go out only in seconds divisible by 5 and never while a read or
                         // write is running, so ping replies cannot mix with page traffic.
@@ -67,7 +67,7 @@ namespace MBSEMINI
                                 DataPacket txPacket = new DataPacket(b, 0, b.Length);
                                 MatibusSerialDataLink.TxFIFO_put(txPacket);
                                 send_flag = true;
-                                sendTimeout++;
+                                unansweredPings++;
                             }
                         }
                         else
@@ -77,10 +77,10 @@ namespace MBSEMINI
                     }
                     else
                     {
-                        // Reached when sendTimeout climbs above 2, meaning three pings have gone
+                        // Reached when unansweredPings climbs above 2, meaning three pings have gone
                         // unanswered. The counter is reset so a later reconnect starts clean.
                         DisconnectAfterTimeout();
-                        sendTimeout = 0;
+                        unansweredPings = 0;
                     }
                 }
                 // Called on every loop pass, so the UI gets a post about once per millisecond
@@ -98,7 +98,7 @@ namespace MBSEMINI
                     // are the serial number, both low byte first.
                     if ((rxPacket.data.Length >= 8) && (rxPacket.data.Length < 34) && (rxPacket.data[0] == 0x33) && (rxPacket.data[7] == 0x01))
                     {
-                        if (sendTimeout > 0) { sendTimeout--; }
+                        if (unansweredPings > 0) { unansweredPings--; }
                         byte[] fw = { rxPacket.data[2], rxPacket.data[3] };
                         byte[] sn = { rxPacket.data[4], rxPacket.data[5] };
                         
@@ -640,8 +640,8 @@ namespace MBSEMINI
                         keys_dataGrid.Rows.Add(index, kod, KeyFromConfigurationToString(kl));
                         keysList.Add(new KeysMemory(kl));
 
-                        DataGridViewRow sselected = keys_dataGrid.Rows[keys_dataGrid.Rows.Count - 1];
-                        CellColors(Color.Black, Color.White, sselected, 0);
+                        DataGridViewRow selected = keys_dataGrid.Rows[keys_dataGrid.Rows.Count - 1];
+                        CellColors(Color.Black, Color.White, selected, 0);
                     }
                 }
 
@@ -659,8 +659,8 @@ namespace MBSEMINI
                         keys_dataGrid.Rows.Add(index, kod, KeyFromConfigurationToString(kl));
                         keysList.Add(new KeysMemory(kl));
 
-                        DataGridViewRow sselected = keys_dataGrid.Rows[keys_dataGrid.Rows.Count - 1];
-                        CellColors(Color.Black, Color.White, sselected, 0);
+                        DataGridViewRow selected = keys_dataGrid.Rows[keys_dataGrid.Rows.Count - 1];
+                        CellColors(Color.Black, Color.White, selected, 0);
                     }
                 }
 

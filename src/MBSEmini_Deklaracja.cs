@@ -434,11 +434,11 @@ namespace MBSEMINI
                         // The ping string is turned into bytes one char per byte, so only
                         // characters below 256 are sent unchanged.
                         char[] ping_tab = Config_1052_33R.CMD_ping.ToCharArray();
-                        byte[] ping_tabb = new byte[ping_tab.Length];
+                        byte[] ping_bytes = new byte[ping_tab.Length];
 
-                        for (int z = 0; z < ping_tab.Length; z++) ping_tabb[z] = (byte)ping_tab[z];
+                        for (int z = 0; z < ping_tab.Length; z++) ping_bytes[z] = (byte)ping_tab[z];
 
-                        port.Write(ping_tabb, 0, ping_tabb.Length);
+                        port.Write(ping_bytes, 0, ping_bytes.Length);
                         port.ReadTimeout = 500;
 
                         try
@@ -446,9 +446,9 @@ namespace MBSEMINI
                             // Gives the device time to answer. The read then takes only the bytes
                             // already received, which are at most the buffer size of 100.
                             Thread.Sleep(600);
-                            int jj = port.Read(rx_buffor, 0, port.BytesToRead);
+                            int received = port.Read(rx_buffor, 0, port.BytesToRead);
                             // A reply shorter than 8 bytes is treated as no device on that port.
-                            if (jj >= 8)
+                            if (received >= 8)
                             {
                                 if (rx_buffor[0] == '3' && rx_buffor[7] == 1)
                                 {
@@ -601,7 +601,7 @@ namespace MBSEMINI
             {
                 NumericUpDownError(numericUpDown_keys_local, false, false);
                 
-                KeysTranslator.FinalKey code = CkeckKeyDataAndPrepareKeyForWritingToTable(keyString);
+                KeysTranslator.FinalKey code = CheckKeyDataAndPrepareKeyForWritingToTable(keyString);
                 switch (code.code)
                 {
                     case KeysTranslator.result_code.OK:
@@ -654,7 +654,7 @@ namespace MBSEMINI
             }
 		}
 
-        private KeysTranslator.FinalKey CkeckKeyDataAndPrepareKeyForWritingToTable(string keyData)
+        private KeysTranslator.FinalKey CheckKeyDataAndPrepareKeyForWritingToTable(string keyData)
         {
             // The contact-key format is chosen by the radio button. Otherwise the proximity format
             // is used, with the type taken from the combo index.
