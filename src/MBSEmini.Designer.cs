@@ -740,7 +740,7 @@ namespace MBSEMINI
                 e.Graphics.DrawLine(System.Drawing.Pens.Black, LeftMargin + x_width * 3, TopMargin, LeftMargin + x_width * 3, TopMargin + y_height * 40);
                 e.Graphics.DrawLine(System.Drawing.Pens.Black, LeftMargin + x_width * 4, TopMargin, LeftMargin + x_width * 4, TopMargin + y_height * 40);
                 e.Graphics.DrawLine(System.Drawing.Pens.Black, LeftMargin + x_width * 20, TopMargin, LeftMargin + x_width * 20, TopMargin + y_height * 40);
-                e.Graphics.DrawLine(System.Drawing.Pens.Black, LeftMargin + (int)(x_width * 22.5), TopMargin, LeftMargin + (int)((System.Single)x_width * 22.5), TopMargin + y_height * 40);
+                e.Graphics.DrawLine(System.Drawing.Pens.Black, LeftMargin + (int)(x_width * 22.5), TopMargin, LeftMargin + (int)(x_width * 22.5), TopMargin + y_height * 40);
 
                 printOnePage(e, 0, 39, starX, starY, y_height, x_width);
                 tableFont.Dispose();
@@ -766,7 +766,7 @@ namespace MBSEMINI
                 e.Graphics.DrawLine(System.Drawing.Pens.Black, LeftMargin + x_width * 3, TopMargin, LeftMargin + x_width * 3, TopMargin + y_height * 29);
                 e.Graphics.DrawLine(System.Drawing.Pens.Black, LeftMargin + x_width * 4, TopMargin, LeftMargin + x_width * 4, TopMargin + y_height * 29);
                 e.Graphics.DrawLine(System.Drawing.Pens.Black, LeftMargin + x_width * 20, TopMargin, LeftMargin + x_width * 20, TopMargin + y_height * 29);
-                e.Graphics.DrawLine(System.Drawing.Pens.Black, LeftMargin + (int)(x_width * 22.5), TopMargin, LeftMargin + (int)((System.Single)x_width * 22.5), TopMargin + y_height * 29);
+                e.Graphics.DrawLine(System.Drawing.Pens.Black, LeftMargin + (int)(x_width * 22.5), TopMargin, LeftMargin + (int)(x_width * 22.5), TopMargin + y_height * 29);
 
                 printOnePage(e, 40, 68, starX, starY, y_height, x_width);
                 tableFont.Dispose();

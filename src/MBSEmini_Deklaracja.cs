@@ -51,20 +51,20 @@ namespace MBSEMINI
 				matibus_data.konfig.p101_haslo[7] = (byte)(haslo_buffer[7] - 48);
 			}
 
-			if (p103_checkBox.Checked) matibus_data.konfig.p103_oczek_hasza = (byte)1;
-			else matibus_data.konfig.p103_oczek_hasza = (byte)0;
+			if (p103_checkBox.Checked) matibus_data.konfig.p103_oczek_hasza = 1;
+			else matibus_data.konfig.p103_oczek_hasza = 0;
 
 			matibus_data.konfig.p104_potw_iko = (byte)p104_comboBox.SelectedIndex;
 			matibus_data.konfig.p105_glosnosc = (byte)p105_trackBar.Value;
-			if (p106_checkBox.Checked) matibus_data.konfig.p106_fiz_log = (byte)1;
-			else matibus_data.konfig.p106_fiz_log = (byte)0;
+			if (p106_checkBox.Checked) matibus_data.konfig.p106_fiz_log = 1;
+			else matibus_data.konfig.p106_fiz_log = 0;
 			matibus_data.konfig.p107_tryb_oko = (byte)p107_comboBox.SelectedIndex;
 			matibus_data.konfig.p108_tryb_iko = (byte)p108_comboBox.SelectedIndex;
-			if (p109_checkBox.Checked) matibus_data.konfig.p109_zamiana_door_exo = (byte)1;
-			else matibus_data.konfig.p109_zamiana_door_exo = (byte)0;
+			if (p109_checkBox.Checked) matibus_data.konfig.p109_zamiana_door_exo = 1;
+			else matibus_data.konfig.p109_zamiana_door_exo = 0;
 			matibus_data.konfig.p110_siedem_volt = (byte)p110_comboBox.SelectedIndex;
-			if (p114_1_radioButton.Checked) matibus_data.konfig.p114_rodzaj_napisu = (byte)0;
-			else matibus_data.konfig.p114_rodzaj_napisu = (byte)1;
+			if (p114_1_radioButton.Checked) matibus_data.konfig.p114_rodzaj_napisu = 0;
+			else matibus_data.konfig.p114_rodzaj_napisu = 1;
 			matibus_data.konfig.p201_czas_zaczepu = (byte)p201_numericUpDown.Value;
 			matibus_data.konfig.p202_czas_dzwonka = (byte)p202_numericUpDown.Value;
 			matibus_data.konfig.p203_pickup_time = (byte)p203_numericUpDown.Value;
@@ -76,68 +76,68 @@ namespace MBSEMINI
 			// on with video. Any other index leaves both flags unchanged.
 			if (p701_p710_comboBox.SelectedIndex == 0)
 			{
-				matibus_data.konfig.p701_cp_wlaczona = (byte)0;
-				matibus_data.konfig.p710_cp_video = (byte)0;
+				matibus_data.konfig.p701_cp_wlaczona = 0;
+				matibus_data.konfig.p710_cp_video = 0;
 			}
 			else if (p701_p710_comboBox.SelectedIndex == 1)
 			{
-				matibus_data.konfig.p701_cp_wlaczona = (byte)1;
-				matibus_data.konfig.p710_cp_video = (byte)0;
+				matibus_data.konfig.p701_cp_wlaczona = 1;
+				matibus_data.konfig.p710_cp_video = 0;
 			}
 			else if (p701_p710_comboBox.SelectedIndex == 2)
 			{
-				matibus_data.konfig.p701_cp_wlaczona = (byte)1;
-				matibus_data.konfig.p710_cp_video = (byte)1;
+				matibus_data.konfig.p701_cp_wlaczona = 1;
+				matibus_data.konfig.p710_cp_video = 1;
 			}
 
 			// Index 0 writes 255, index 2 writes 0, and index 1 takes the address from the numeric
 			// box. p703, p804 and p805 follow the same pattern.
 			if (p702_comboBox.SelectedIndex == 1) matibus_data.konfig.p702_adres_exi_d = (byte)p702_numericUpDown.Value;
-			else if (p702_comboBox.SelectedIndex == 2) matibus_data.konfig.p702_adres_exi_d = (byte)0;
-			else if (p702_comboBox.SelectedIndex == 0) matibus_data.konfig.p702_adres_exi_d = (byte)255;
+			else if (p702_comboBox.SelectedIndex == 2) matibus_data.konfig.p702_adres_exi_d = 0;
+			else if (p702_comboBox.SelectedIndex == 0) matibus_data.konfig.p702_adres_exi_d = 255;
 
 			if (p703_comboBox.SelectedIndex == 1) matibus_data.konfig.p703_adres_exo_d = (byte)p703_numericUpDown.Value;
-			else if (p703_comboBox.SelectedIndex == 2) matibus_data.konfig.p703_adres_exo_d = (byte)0;
-			else if (p703_comboBox.SelectedIndex == 0) matibus_data.konfig.p703_adres_exo_d = (byte)255;
+			else if (p703_comboBox.SelectedIndex == 2) matibus_data.konfig.p703_adres_exo_d = 0;
+			else if (p703_comboBox.SelectedIndex == 0) matibus_data.konfig.p703_adres_exo_d = 255;
 
 			matibus_data.konfig.p704_max_adres_lua = (byte)p704_numericUpDown.Value;
 			matibus_data.konfig.p705_max_adres_lub = (byte)p705_numericUpDown.Value;
 			// Nonzero indexes are stored in reverse order, so index 1 gives 20 and index 20 gives
 			// 1. Index 0 gives 0.
-			if (p706_comboBox.SelectedIndex != 0) matibus_data.konfig.p706_czest_zaczepu = (byte)((int)21 - p706_comboBox.SelectedIndex);
-			else matibus_data.konfig.p706_czest_zaczepu = (byte)0;
+			if (p706_comboBox.SelectedIndex != 0) matibus_data.konfig.p706_czest_zaczepu = (byte)(21 - p706_comboBox.SelectedIndex);
+			else matibus_data.konfig.p706_czest_zaczepu = 0;
 			matibus_data.konfig.p707_czas_staly_zaczepu = (byte)p707_numericUpDown.Value;
-			if (p708_0_radioButton.Checked) matibus_data.konfig.p708_zam_przyc_unifonu = (byte)0;
-			else if (p708_1_radioButton.Checked) matibus_data.konfig.p708_zam_przyc_unifonu = (byte)1;
-			else if (p708_2_radioButton.Checked) matibus_data.konfig.p708_zam_przyc_unifonu = (byte)2;
-			else if (p708_3_radioButton.Checked) matibus_data.konfig.p708_zam_przyc_unifonu = (byte)3;
-			if (p709_checkBox.Checked) matibus_data.konfig.p709_typ_zaczepu = (byte)1;
-			else matibus_data.konfig.p709_typ_zaczepu = (byte)0;
+			if (p708_0_radioButton.Checked) matibus_data.konfig.p708_zam_przyc_unifonu = 0;
+			else if (p708_1_radioButton.Checked) matibus_data.konfig.p708_zam_przyc_unifonu = 1;
+			else if (p708_2_radioButton.Checked) matibus_data.konfig.p708_zam_przyc_unifonu = 2;
+			else if (p708_3_radioButton.Checked) matibus_data.konfig.p708_zam_przyc_unifonu = 3;
+			if (p709_checkBox.Checked) matibus_data.konfig.p709_typ_zaczepu = 1;
+			else matibus_data.konfig.p709_typ_zaczepu = 0;
 
 			// The two checkboxes form a 2-bit value: checkbox 0 is bit 0 and checkbox 1 is bit 1.
-			if (!p711_0_checkBox.Checked && !p711_1_checkBox.Checked) matibus_data.konfig.p711_oca_video = (byte)0;
-			else if (p711_0_checkBox.Checked && !p711_1_checkBox.Checked) matibus_data.konfig.p711_oca_video = (byte)1;
-			else if (!p711_0_checkBox.Checked && p711_1_checkBox.Checked) matibus_data.konfig.p711_oca_video = (byte)2;
-			else if (p711_0_checkBox.Checked && p711_1_checkBox.Checked) matibus_data.konfig.p711_oca_video = (byte)3;
+			if (!p711_0_checkBox.Checked && !p711_1_checkBox.Checked) matibus_data.konfig.p711_oca_video = 0;
+			else if (p711_0_checkBox.Checked && !p711_1_checkBox.Checked) matibus_data.konfig.p711_oca_video = 1;
+			else if (!p711_0_checkBox.Checked && p711_1_checkBox.Checked) matibus_data.konfig.p711_oca_video = 2;
+			else if (p711_0_checkBox.Checked && p711_1_checkBox.Checked) matibus_data.konfig.p711_oca_video = 3;
 
 			matibus_data.konfig.p712_deaktywacja_przycisku = (byte)p712_numericUpDown.Value;
 
 			// The three checkboxes form a 3-bit value from bit 0 to bit 2. For example, boxes 0
 			// and 2 checked give 5.
-			if (!p714_0_checkBox.Checked && !p714_1_checkBox.Checked && !p714_2_checkBox.Checked) matibus_data.konfig.p714_sprzezenie_ei_oca_ocb = (byte)0;
-			else if (p714_0_checkBox.Checked && !p714_1_checkBox.Checked && !p714_2_checkBox.Checked) matibus_data.konfig.p714_sprzezenie_ei_oca_ocb = (byte)1;
-			else if (!p714_0_checkBox.Checked && p714_1_checkBox.Checked && !p714_2_checkBox.Checked) matibus_data.konfig.p714_sprzezenie_ei_oca_ocb = (byte)2;
-			else if (p714_0_checkBox.Checked && p714_1_checkBox.Checked && !p714_2_checkBox.Checked) matibus_data.konfig.p714_sprzezenie_ei_oca_ocb = (byte)3;
-			else if (!p714_0_checkBox.Checked && !p714_1_checkBox.Checked && p714_2_checkBox.Checked) matibus_data.konfig.p714_sprzezenie_ei_oca_ocb = (byte)4;
-			else if (p714_0_checkBox.Checked && !p714_1_checkBox.Checked && p714_2_checkBox.Checked) matibus_data.konfig.p714_sprzezenie_ei_oca_ocb = (byte)5;
-			else if (!p714_0_checkBox.Checked && p714_1_checkBox.Checked && p714_2_checkBox.Checked) matibus_data.konfig.p714_sprzezenie_ei_oca_ocb = (byte)6;
-			else if (p714_0_checkBox.Checked && p714_1_checkBox.Checked && p714_2_checkBox.Checked) matibus_data.konfig.p714_sprzezenie_ei_oca_ocb = (byte)7;
+			if (!p714_0_checkBox.Checked && !p714_1_checkBox.Checked && !p714_2_checkBox.Checked) matibus_data.konfig.p714_sprzezenie_ei_oca_ocb = 0;
+			else if (p714_0_checkBox.Checked && !p714_1_checkBox.Checked && !p714_2_checkBox.Checked) matibus_data.konfig.p714_sprzezenie_ei_oca_ocb = 1;
+			else if (!p714_0_checkBox.Checked && p714_1_checkBox.Checked && !p714_2_checkBox.Checked) matibus_data.konfig.p714_sprzezenie_ei_oca_ocb = 2;
+			else if (p714_0_checkBox.Checked && p714_1_checkBox.Checked && !p714_2_checkBox.Checked) matibus_data.konfig.p714_sprzezenie_ei_oca_ocb = 3;
+			else if (!p714_0_checkBox.Checked && !p714_1_checkBox.Checked && p714_2_checkBox.Checked) matibus_data.konfig.p714_sprzezenie_ei_oca_ocb = 4;
+			else if (p714_0_checkBox.Checked && !p714_1_checkBox.Checked && p714_2_checkBox.Checked) matibus_data.konfig.p714_sprzezenie_ei_oca_ocb = 5;
+			else if (!p714_0_checkBox.Checked && p714_1_checkBox.Checked && p714_2_checkBox.Checked) matibus_data.konfig.p714_sprzezenie_ei_oca_ocb = 6;
+			else if (p714_0_checkBox.Checked && p714_1_checkBox.Checked && p714_2_checkBox.Checked) matibus_data.konfig.p714_sprzezenie_ei_oca_ocb = 7;
 
 			// With index 0, only the address is cleared and the preview channel keeps its previous
 			// value.
 			if (p715_comboBox.SelectedIndex == 0)
 			{
-				matibus_data.konfig.p715_adres_do_podgladu = (byte)0;
+				matibus_data.konfig.p715_adres_do_podgladu = 0;
 			}
 			else
 			{
@@ -145,30 +145,30 @@ namespace MBSEMINI
 				matibus_data.konfig.p715_adres_do_podgladu = (byte)p715_numericUpDown.Value;
 			}
 
-			if (p801_checkBox.Checked) matibus_data.konfig.p801_tryb_master = (byte)1;
-			else matibus_data.konfig.p801_tryb_master = (byte)0;
+			if (p801_checkBox.Checked) matibus_data.konfig.p801_tryb_master = 1;
+			else matibus_data.konfig.p801_tryb_master = 0;
 			matibus_data.konfig.p801_adres_zasilacza = (byte)p801_numericUpDown.Value;
 
 			if (p804_comboBox.SelectedIndex == 1) matibus_data.konfig.p804_adres_exi_g = (byte)p804_numericUpDown.Value;
-			else if (p804_comboBox.SelectedIndex == 2) matibus_data.konfig.p804_adres_exi_g = (byte)0;
-			else if (p804_comboBox.SelectedIndex == 0) matibus_data.konfig.p804_adres_exi_g = (byte)255;
+			else if (p804_comboBox.SelectedIndex == 2) matibus_data.konfig.p804_adres_exi_g = 0;
+			else if (p804_comboBox.SelectedIndex == 0) matibus_data.konfig.p804_adres_exi_g = 255;
 
 			if (p805_comboBox.SelectedIndex == 1) matibus_data.konfig.p805_adres_exo_g = (byte)p805_numericUpDown.Value;
-			else if (p805_comboBox.SelectedIndex == 2) matibus_data.konfig.p805_adres_exo_g = (byte)0;
-			else if (p805_comboBox.SelectedIndex == 0) matibus_data.konfig.p805_adres_exo_g = (byte)255;
+			else if (p805_comboBox.SelectedIndex == 2) matibus_data.konfig.p805_adres_exo_g = 0;
+			else if (p805_comboBox.SelectedIndex == 0) matibus_data.konfig.p805_adres_exo_g = 255;
 
-			if (p901_checkBox.Checked) matibus_data.konfig.p901_pomijaj_test_lu = (byte)1;
-			else matibus_data.konfig.p901_pomijaj_test_lu = (byte)0;
+			if (p901_checkBox.Checked) matibus_data.konfig.p901_pomijaj_test_lu = 1;
+			else matibus_data.konfig.p901_pomijaj_test_lu = 0;
 
-			if (p902_checkBox.Checked) matibus_data.konfig.p902_wys_prad = (byte)1;
-			else matibus_data.konfig.p902_wys_prad = (byte)0;
+			if (p902_checkBox.Checked) matibus_data.konfig.p902_wys_prad = 1;
+			else matibus_data.konfig.p902_wys_prad = 0;
 			matibus_data.konfig.p904_tryb_kom_g = (byte)p904_comboBox.SelectedIndex;
 			matibus_data.konfig.p905_tryb_kom_d = (byte)p905_comboBox.SelectedIndex;
 
-			if (p906_checkBox.Checked) matibus_data.konfig.p906_pikanie_wlaczone = (byte)1;
-			else matibus_data.konfig.p906_pikanie_wlaczone = (byte)0;
-			if (p907_checkBox.Checked) matibus_data.konfig.p907_automat_mastera = (byte)1;
-			else matibus_data.konfig.p907_automat_mastera = (byte)0;
+			if (p906_checkBox.Checked) matibus_data.konfig.p906_pikanie_wlaczone = 1;
+			else matibus_data.konfig.p906_pikanie_wlaczone = 0;
+			if (p907_checkBox.Checked) matibus_data.konfig.p907_automat_mastera = 1;
+			else matibus_data.konfig.p907_automat_mastera = 0;
 			// Always written as 1, whatever the form shows.
 			matibus_data.konfig.p713_typ_zasilacza = 1;
 
@@ -254,16 +254,16 @@ namespace MBSEMINI
 					// The side is encoded in the high byte: additional gives 0x00xx and main gives
 					// 0x01xx. Address 255, and the combined side, are stored as 0xFFFF.
 					if (adr != 255) matibus_data.oko_adr[i] = (ushort)(0x0000 + (adr & 0x00ff));
-					else matibus_data.oko_adr[i] = (ushort)0xffff;
+					else matibus_data.oko_adr[i] = 0xffff;
 				}
 				else if (side == rm.main)
 				{
 					if (adr != 255) matibus_data.oko_adr[i] = (ushort)(0x0100 + (adr & 0x00ff));
-					else matibus_data.oko_adr[i] = (ushort)0xffff;
+					else matibus_data.oko_adr[i] = 0xffff;
 				}
 				else if (side == rm.additional_and_main)
 				{
-					matibus_data.oko_adr[i] = (ushort)0xffff;
+					matibus_data.oko_adr[i] = 0xffff;
 
 				}
 				// If the side matches none of the three strings, only the data word is written and
@@ -508,7 +508,7 @@ namespace MBSEMINI
 
                     // A write also starts by sending the read command. The actual write then goes
                     // through LastConfiguration.StartWritingConfiguration.
-                    DataPacket packet = new DataPacket(Config_1052_33R.CMD_read, 0, (int)Config_1052_33R.CMD_read.Length);
+                    DataPacket packet = new DataPacket(Config_1052_33R.CMD_read, 0, Config_1052_33R.CMD_read.Length);
 
 					MatibusSerialDataLink.TxFIFO_put(packet);
 
