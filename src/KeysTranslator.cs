@@ -350,8 +350,6 @@ namespace MBSEMINI
         {
             FinalKey result = new FinalKey();
 
-            byte[] fillRest = new byte[] { 0, 0, 0, 0, 0, 0, 0, 1 };
-
             if (cardFormat == 0)
             {
 
@@ -401,8 +399,6 @@ namespace MBSEMINI
 
                 if (data != "")
                 {
-                    string[] splitted = data.Split(':');
-
                     uint val1 = 0;
 
                     try

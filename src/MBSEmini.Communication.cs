@@ -479,63 +479,47 @@ namespace MBSEMINI
                 else
                     p706_comboBox.SelectedIndex = 0;
                 p707_numericUpDown.Value = matibus_data.konfig.p707_czas_staly_zaczepu;
+                switch (matibus_data.konfig.p708_zam_przyc_unifonu)
                 {
-                    byte val = matibus_data.konfig.p708_zam_przyc_unifonu;
-                    switch (val)
-                    {
-                        // Values outside 0–3 leave all radio buttons as they were.
-                        case 0: p708_0_radioButton.Checked = true; break;
-                        case 1: p708_1_radioButton.Checked = true; break;
-                        case 2: p708_2_radioButton.Checked = true; break;
-                        case 3: p708_3_radioButton.Checked = true; break;
-                    }
+                    // Values outside 0–3 leave all radio buttons as they were.
+                    case 0: p708_0_radioButton.Checked = true; break;
+                    case 1: p708_1_radioButton.Checked = true; break;
+                    case 2: p708_2_radioButton.Checked = true; break;
+                    case 3: p708_3_radioButton.Checked = true; break;
                 }
                 if (matibus_data.konfig.p709_typ_zaczepu == 0)
                     p709_checkBox.Checked = false;
                 else
                     p709_checkBox.Checked = true;
 
+                switch (matibus_data.konfig.p711_oca_video)
                 {
-                    byte val = matibus_data.konfig.p711_oca_video;
-                    switch (val)
-                    {
-                        // Bit 0 drives the first check box and bit 1 drives the second.
-                        case 0: {p711_0_checkBox.Checked = false; p711_1_checkBox.Checked = false;} break;
-                        case 1: {p711_0_checkBox.Checked = true; p711_1_checkBox.Checked = false;} break;
-                        case 2: {p711_0_checkBox.Checked = false; p711_1_checkBox.Checked = true;} break;
-                        case 3: {p711_0_checkBox.Checked = true; p711_1_checkBox.Checked = true;} break;
-                    }
+                    // Bit 0 drives the first check box and bit 1 drives the second.
+                    case 0: {p711_0_checkBox.Checked = false; p711_1_checkBox.Checked = false;} break;
+                    case 1: {p711_0_checkBox.Checked = true; p711_1_checkBox.Checked = false;} break;
+                    case 2: {p711_0_checkBox.Checked = false; p711_1_checkBox.Checked = true;} break;
+                    case 3: {p711_0_checkBox.Checked = true; p711_1_checkBox.Checked = true;} break;
                 }
                 p712_numericUpDown.Value = matibus_data.konfig.p712_deaktywacja_przycisku;
                 
+                // Bits 0–2 of p714 map to the three check boxes.
+                switch (matibus_data.konfig.p714_sprzezenie_ei_oca_ocb)
                 {
-                    // Bits 0–2 of p714 map to the three check boxes.
-                    byte val = matibus_data.konfig.p714_sprzezenie_ei_oca_ocb;
-                    switch (val)
-                    {
-
-                        case 0: { p714_0_checkBox.Checked = false; p714_1_checkBox.Checked = false; p714_2_checkBox.Checked = false; } break;
-                        case 1: { p714_0_checkBox.Checked = true; p714_1_checkBox.Checked = false; p714_2_checkBox.Checked = false; } break;
-                        case 2: { p714_0_checkBox.Checked = false; p714_1_checkBox.Checked = true; p714_2_checkBox.Checked = false; } break;
-                        case 3: { p714_0_checkBox.Checked = true; p714_1_checkBox.Checked = true; p714_2_checkBox.Checked = false; } break;
-                        case 4: { p714_0_checkBox.Checked = false; p714_1_checkBox.Checked = false; p714_2_checkBox.Checked = true; } break;
-                        case 5: { p714_0_checkBox.Checked = true; p714_1_checkBox.Checked = false; p714_2_checkBox.Checked = true; } break;
-                        case 6: { p714_0_checkBox.Checked = false; p714_1_checkBox.Checked = true; p714_2_checkBox.Checked = true; } break;
-                        case 7: { p714_0_checkBox.Checked = true; p714_1_checkBox.Checked = true; p714_2_checkBox.Checked = true; } break;
-
-                    }
-
+                    case 0: { p714_0_checkBox.Checked = false; p714_1_checkBox.Checked = false; p714_2_checkBox.Checked = false; } break;
+                    case 1: { p714_0_checkBox.Checked = true; p714_1_checkBox.Checked = false; p714_2_checkBox.Checked = false; } break;
+                    case 2: { p714_0_checkBox.Checked = false; p714_1_checkBox.Checked = true; p714_2_checkBox.Checked = false; } break;
+                    case 3: { p714_0_checkBox.Checked = true; p714_1_checkBox.Checked = true; p714_2_checkBox.Checked = false; } break;
+                    case 4: { p714_0_checkBox.Checked = false; p714_1_checkBox.Checked = false; p714_2_checkBox.Checked = true; } break;
+                    case 5: { p714_0_checkBox.Checked = true; p714_1_checkBox.Checked = false; p714_2_checkBox.Checked = true; } break;
+                    case 6: { p714_0_checkBox.Checked = false; p714_1_checkBox.Checked = true; p714_2_checkBox.Checked = true; } break;
+                    case 7: { p714_0_checkBox.Checked = true; p714_1_checkBox.Checked = true; p714_2_checkBox.Checked = true; } break;
                 }
-                {
-                    int val = matibus_data.konfig.p715_adres_do_podgladu;
-                    
-                    // An address of 0 selects index 0. Otherwise the channel is offset by one past
-                    // that index.
-                    if(val!=0)
-                    {p715_comboBox.SelectedIndex = matibus_data.konfig.p715_kanal_podgladu+1; p715_numericUpDown.Value = matibus_data.konfig.p715_adres_do_podgladu;}
-                    else
-                    {p715_comboBox.SelectedIndex = 0;}
-                }
+                // An address of 0 selects index 0. Otherwise the channel is offset by one past
+                // that index.
+                if(matibus_data.konfig.p715_adres_do_podgladu!=0)
+                {p715_comboBox.SelectedIndex = matibus_data.konfig.p715_kanal_podgladu+1; p715_numericUpDown.Value = matibus_data.konfig.p715_adres_do_podgladu;}
+                else
+                {p715_comboBox.SelectedIndex = 0;}
                 #endregion P7
                 #region P8
                 if (matibus_data.konfig.p801_tryb_master == 1)

@@ -690,7 +690,6 @@ namespace MBSEMINI
         }
         private void tabControl1_TabIndexChanged(object sender, System.EventArgs e)
         {
-            int tabIndex = tabControl1.SelectedIndex;
         }
         private void print_sumUp_Click(object sender, System.EventArgs e)
         {
@@ -725,7 +724,6 @@ namespace MBSEMINI
             {
                 int y_height = y_size / 40;
                 int x_width = x_size / 25;
-                System.Drawing.Font tableFont = new System.Drawing.Font("Times New Roman", 10, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point);
 
                 for (int q = 0; q < 41; q++)
                 {
@@ -743,7 +741,6 @@ namespace MBSEMINI
                 e.Graphics.DrawLine(System.Drawing.Pens.Black, LeftMargin + (int)(x_width * 22.5), TopMargin, LeftMargin + (int)(x_width * 22.5), TopMargin + y_height * 40);
 
                 printOnePage(e, 0, 39, starX, starY, y_height, x_width);
-                tableFont.Dispose();
                 e.HasMorePages = true;
                 print_more = false;
             }
@@ -751,7 +748,6 @@ namespace MBSEMINI
             {
                 int y_height = y_size / 40;
                 int x_width = x_size / 25;
-                System.Drawing.Font tableFont = new System.Drawing.Font("Times New Roman", 10, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point);
 
                 for (int q = 0; q < 30; q++)
                 {
@@ -769,7 +765,6 @@ namespace MBSEMINI
                 e.Graphics.DrawLine(System.Drawing.Pens.Black, LeftMargin + (int)(x_width * 22.5), TopMargin, LeftMargin + (int)(x_width * 22.5), TopMargin + y_height * 29);
 
                 printOnePage(e, 40, 68, starX, starY, y_height, x_width);
-                tableFont.Dispose();
                 e.HasMorePages = false;
             }
         }
