@@ -96,7 +96,7 @@ namespace MBSEMINI
                     // Ping reply: at least 8 bytes and shorter than a page, 0x33 at byte 0 and 0x01
                     // at byte 7. Byte 1 is the bus address, bytes 2–3 are firmware and bytes 4–5
                     // are the serial number, both low byte first.
-                    if ((rxPacket.data.Length >= 8) && (rxPacket.data.Length < 34) && (rxPacket.data[0] == 0x33) && (rxPacket.data[7] == 0x01))
+                    if ((rxPacket.data.Length >= 8) && (rxPacket.data.Length < DownloadedConfiguration.PAGE_SIZE) && (rxPacket.data[0] == 0x33) && (rxPacket.data[7] == 0x01))
                     {
                         if (unansweredPings > 0) { unansweredPings--; }
                         byte[] fw = { rxPacket.data[2], rxPacket.data[3] };
@@ -106,7 +106,7 @@ namespace MBSEMINI
                     }
                     // A 34-byte packet is a configuration page. Its first two bytes are the page
                     // number, low byte first. For example, data[0]=0xFF and data[1]=0x01 give 511.
-                    if (rxPacket.data.Length == 34)
+                    if (rxPacket.data.Length == DownloadedConfiguration.PAGE_SIZE)
                     {
                         ushort adr = (ushort)((rxPacket.data[1] << 8) + rxPacket.data[0]);
                         // Only pages 1..511 are accepted. Page 0 and anything at 512 or above are
@@ -122,7 +122,7 @@ namespace MBSEMINI
 
                                 // Page 511 is treated as the last page of a read. Any missing
                                 // pages before it are not checked here.
-                                if (adr == 511)
+                                if (adr == DownloadedConfiguration.PAGE_COUNT)
                                 {
                                     LastConfiguration.StopReadingConfiguration(true);
                                     LastConfiguration.ExtractData();
@@ -145,7 +145,7 @@ namespace MBSEMINI
                             {
                                 LastConfiguration.AddPage(rxPacket.data, adr);
                                 writeTimeoutCnt = DateTime.UtcNow.Second;
-                                if (adr == 511)
+                                if (adr == DownloadedConfiguration.PAGE_COUNT)
                                 {
                                     ProgressBarUpdate(256);
                                     writeTimeoutCnt = 0;
