@@ -38,8 +38,8 @@ namespace MBSEMINI
             // Counts pings not yet answered. Each ping adds one and each valid ping reply removes
             // one, so after three unanswered pings the link is dropped.
             int unansweredPings = 0;
-            int readTimeoutCnt = 0;
-            int writeTimeoutCnt = 0;
+            int readTimerStart = 0;
+            int writeTimerStart = 0;
             bool send_flag = false;
 
             while (_continue)
@@ -118,7 +118,7 @@ namespace MBSEMINI
                                 LastConfiguration.AddPage(rxPacket.data, adr);
                                 // Stores the second of the last received page. The timeout check
                                 // below measures the gap from this value.
-                                readTimeoutCnt = DateTime.UtcNow.Second;
+                                readTimerStart = DateTime.UtcNow.Second;
 
                                 // Page 511 is treated as the last page of a read. Any missing
                                 // pages before it are not checked here.
@@ -129,7 +129,7 @@ namespace MBSEMINI
                                     UpdateConfiguration(LastConfiguration.configuration);
                                     // Zero means the timer is idle. Note that a page arriving
                                     // exactly at second 0 also stores 0, which restarts the timer.
-                                    readTimeoutCnt = 0;
+                                    readTimerStart = 0;
                                 }
                                 else
                                 {
@@ -144,11 +144,11 @@ namespace MBSEMINI
                             if (LastConfiguration.NowWriting() == true)
                             {
                                 LastConfiguration.AddPage(rxPacket.data, adr);
-                                writeTimeoutCnt = DateTime.UtcNow.Second;
+                                writeTimerStart = DateTime.UtcNow.Second;
                                 if (adr == DownloadedConfiguration.PAGE_COUNT)
                                 {
                                     ProgressBarUpdate(256);
-                                    writeTimeoutCnt = 0;
+                                    writeTimerStart = 0;
                                     // Compares the read-back pages with NewConfiguration. The
                                     // pages it selects end up in toWrite, and the dequeue below
                                     // consumes them.
@@ -177,7 +177,7 @@ namespace MBSEMINI
                     {
                         if (rxPacket.data[0] == 0x01)
                         {
-                            writeTimeoutCnt = DateTime.UtcNow.Second;
+                            writeTimerStart = DateTime.UtcNow.Second;
 
                             if (LastConfiguration.toWrite.Count > 0)
                             {
@@ -202,7 +202,7 @@ namespace MBSEMINI
                         }
                         else if (rxPacket.data[0] == 0x02)
                         {
-                            writeTimeoutCnt = DateTime.UtcNow.Second;
+                            writeTimerStart = DateTime.UtcNow.Second;
 
                             if (LastConfiguration.toWrite.Count > 0)
                             {
@@ -213,18 +213,18 @@ namespace MBSEMINI
                                 ProgressBarUpdate(255+(pag.number / 2));
                                 // Unlike the 0x01 branch, this resets the timer to idle. The next
                                 // loop pass then restarts timing from the current second.
-                                writeTimeoutCnt = 0;
+                                writeTimerStart = 0;
                             }
                             else
                             {
                                 DataPacket sp = new DataPacket(Config_1052_33R.CMD_end_write, 0, Config_1052_33R.CMD_end_write.Length);
                                 MatibusSerialDataLink.TxFIFO_put(sp);
-                                writeTimeoutCnt = 0;
+                                writeTimerStart = 0;
                             }
                         }
                         else if(rxPacket.data[0]==0x04)
                         {
-                            writeTimeoutCnt = 0;
+                            writeTimerStart = 0;
                             ProgressBarUpdate(511);
                             // The write succeeded. This is the only place that stops writing with
                             // a true result.
@@ -238,14 +238,14 @@ namespace MBSEMINI
 
                 if (LastConfiguration.NowReading() == true)
                 {
-                    if (readTimeoutCnt == 0)
+                    if (readTimerStart == 0)
                     {
-                        readTimeoutCnt = DateTime.UtcNow.Second;
+                        readTimerStart = DateTime.UtcNow.Second;
                     }
-                    else if ((DateTime.UtcNow.Second - readTimeoutCnt + 60) % 60 > 2)
+                    else if ((DateTime.UtcNow.Second - readTimerStart + 60) % 60 > 2)
                     {
                         LastConfiguration.StopReadingConfiguration(false);
-                        readTimeoutCnt = 0;
+                        readTimerStart = 0;
                         ProgressBarUpdate(0);
                         // 1 selects the read-error message in ErrorInfo.
                         ErrorInfo(1);
@@ -253,14 +253,14 @@ namespace MBSEMINI
                 }
                 if (LastConfiguration.NowWriting() == true)
                 {
-                    if (writeTimeoutCnt == 0)
+                    if (writeTimerStart == 0)
                     {
-                        writeTimeoutCnt = DateTime.UtcNow.Second;
+                        writeTimerStart = DateTime.UtcNow.Second;
                     }
-                    else if ((DateTime.UtcNow.Second - writeTimeoutCnt + 60) % 60 > 2)
+                    else if ((DateTime.UtcNow.Second - writeTimerStart + 60) % 60 > 2)
                     {
                         LastConfiguration.StopWritingConfiguration(false);
-                        writeTimeoutCnt = 0;
+                        writeTimerStart = 0;
                         ProgressBarUpdate(0);
                         // 2 selects the write-error message in ErrorInfo.
                         ErrorInfo(2);

@@ -306,7 +306,7 @@ namespace MBSEMINI
         /// <summary>
         /// Shows or hides the device address, serial number and firmware labels, and moves the row
         /// of five action buttons to match. The buttons are spaced 85 px apart starting at
-        /// orientation.
+        /// buttonRowOrigin.
         /// </summary>
         private void DeviceInfoShow(bool show)
         {
@@ -318,13 +318,13 @@ namespace MBSEMINI
                 label_device_fw.Visible = true;
                 label_device_fw_label.Visible = true;
                 label_device_sn.Visible = true;
-                // With the labels visible, the buttons start at orientation.X. For example, with X
+                // With the labels visible, the buttons start at buttonRowOrigin.X. For example, with X
                 // = 500 the read button is at 500 and the print button is at 840.
-                Button_readDevice.Location = new System.Drawing.Point(orientation.X + 0, orientation.Y);
-                Button_writeDevice.Location = new System.Drawing.Point(orientation.X + 85, orientation.Y);
-                Button_openFile.Location = new System.Drawing.Point(orientation.X + 170, orientation.Y);
-                Button_saveFile.Location = new System.Drawing.Point(orientation.X + 255, orientation.Y);
-                Button_printIKO.Location = new System.Drawing.Point(orientation.X + 340, orientation.Y);
+                Button_readDevice.Location = new System.Drawing.Point(buttonRowOrigin.X + 0, buttonRowOrigin.Y);
+                Button_writeDevice.Location = new System.Drawing.Point(buttonRowOrigin.X + 85, buttonRowOrigin.Y);
+                Button_openFile.Location = new System.Drawing.Point(buttonRowOrigin.X + 170, buttonRowOrigin.Y);
+                Button_saveFile.Location = new System.Drawing.Point(buttonRowOrigin.X + 255, buttonRowOrigin.Y);
+                Button_printIKO.Location = new System.Drawing.Point(buttonRowOrigin.X + 340, buttonRowOrigin.Y);
             }
             else
             {
@@ -338,11 +338,11 @@ namespace MBSEMINI
                 // the freed space while keeping the 85 px spacing. With X = 500 the read button
                 // goes to 356 and the print button to 696. Both branches must use the same
                 // offsets, or the buttons drift apart after toggling.
-                Button_readDevice.Location = new System.Drawing.Point(orientation.X - 144, orientation.Y);
-                Button_writeDevice.Location = new System.Drawing.Point(orientation.X + 85 - 144, orientation.Y);
-                Button_openFile.Location = new System.Drawing.Point(orientation.X + 170 - 144, orientation.Y);
-                Button_saveFile.Location = new System.Drawing.Point(orientation.X + 255 - 144, orientation.Y);
-                Button_printIKO.Location = new System.Drawing.Point(orientation.X + 340 - 144, orientation.Y);
+                Button_readDevice.Location = new System.Drawing.Point(buttonRowOrigin.X - 144, buttonRowOrigin.Y);
+                Button_writeDevice.Location = new System.Drawing.Point(buttonRowOrigin.X + 85 - 144, buttonRowOrigin.Y);
+                Button_openFile.Location = new System.Drawing.Point(buttonRowOrigin.X + 170 - 144, buttonRowOrigin.Y);
+                Button_saveFile.Location = new System.Drawing.Point(buttonRowOrigin.X + 255 - 144, buttonRowOrigin.Y);
+                Button_printIKO.Location = new System.Drawing.Point(buttonRowOrigin.X + 340 - 144, buttonRowOrigin.Y);
             }
 
         }

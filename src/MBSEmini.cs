@@ -35,7 +35,7 @@ namespace MBSEMINI
             // This takes the read button's position as laid out by the designer, before
             // DeviceInfoShow or any later layout step can move it. It is the reference point for
             // placing the read and write buttons.
-            orientation = this.Button_readDevice.Location;
+            buttonRowOrigin = this.Button_readDevice.Location;
             DeviceInfoShow(false);
             // Windows Forms installs its synchronization context on this thread once the first
             // control has been created, which has happened by now. It is captured here so the
@@ -135,7 +135,7 @@ namespace MBSEMINI
         /// <summary>
         /// Point form buttons for write and read operations
         /// </summary>
-        private Point orientation;
+        private Point buttonRowOrigin;
 
         /// <summary>
         /// This is the single serial link to the panel, shared with the communication thread.
