@@ -271,14 +271,13 @@ namespace MBSEMINI
             System.UInt32 logicLocal = logic;
             System.UInt32 randValue = 0;
             System.UInt32 tempRandValue = 0;
-            System.UInt32 serialLocal = serialNumber;
 
             if (logicLocal > randValue)
             {
                 if (randValue <= 0)
                 {
-                    tempRandValue = serialLocal & 0x7fff;
-                    if ((serialLocal & 0x8000) > 0)
+                    tempRandValue = serialNumber & 0x7fff;
+                    if ((serialNumber & 0x8000) > 0)
                     {
                         tempRandValue |= 0xffff0000;
                     }
@@ -292,8 +291,8 @@ namespace MBSEMINI
             }
             else if (logicLocal < randValue)
             {
-                tempRandValue = serialLocal & 0x7fff;
-                if ((serialLocal & 0x8000) > 0)
+                tempRandValue = serialNumber & 0x7fff;
+                if ((serialNumber & 0x8000) > 0)
                 {
                     tempRandValue |= 0xffff0000;
                 }
