@@ -716,9 +716,6 @@ namespace MBSEMINI
             int LeftMargin = e.MarginBounds.Left - 50;
             int TopMargin = e.MarginBounds.Top - 50;
 
-            int starX = LeftMargin;
-            int starY = TopMargin;
-            
             if (print_more)
             {
                 int y_height = y_size / 40;
@@ -739,7 +736,7 @@ namespace MBSEMINI
                 e.Graphics.DrawLine(System.Drawing.Pens.Black, LeftMargin + x_width * 20, TopMargin, LeftMargin + x_width * 20, TopMargin + y_height * 40);
                 e.Graphics.DrawLine(System.Drawing.Pens.Black, LeftMargin + (int)(x_width * 22.5), TopMargin, LeftMargin + (int)(x_width * 22.5), TopMargin + y_height * 40);
 
-                printOnePage(e, 0, 39, starX, starY, y_height, x_width);
+                printOnePage(e, 0, 39, LeftMargin, TopMargin, y_height, x_width);
                 e.HasMorePages = true;
                 print_more = false;
             }
@@ -763,7 +760,7 @@ namespace MBSEMINI
                 e.Graphics.DrawLine(System.Drawing.Pens.Black, LeftMargin + x_width * 20, TopMargin, LeftMargin + x_width * 20, TopMargin + y_height * 29);
                 e.Graphics.DrawLine(System.Drawing.Pens.Black, LeftMargin + (int)(x_width * 22.5), TopMargin, LeftMargin + (int)(x_width * 22.5), TopMargin + y_height * 29);
 
-                printOnePage(e, 40, 68, starX, starY, y_height, x_width);
+                printOnePage(e, 40, 68, LeftMargin, TopMargin, y_height, x_width);
                 e.HasMorePages = false;
             }
         }
